@@ -3,8 +3,6 @@ using UnityEngine;
 using kairo.unity;
 using kairo.unity.ui;
 using kairo.unity.util;
-using kairo.unity.helper;
-using kairo.util;
 using kairo.common;
 
 using java.util;
@@ -12,7 +10,6 @@ using java.lang;
 using kairo;
 using data;
 using form;
-using util;
 using game;
 
 /**
