@@ -1,0 +1,9 @@
+namespace game
+{
+	// マップチップ
+	public class Mapchip
+	{
+		// 道が敷かれているか
+		public bool road_;
+	}
+}

@@ -1,0 +1,406 @@
+using System;
+using System.IO;
+using java.lang;
+using java.util;
+using kairo.common.cfg;
+using kairo.unity.io;
+using kairo.unity.ui;
+using kairo.unity.util;
+using data;
+using game;
+
+namespace main
+{
+    public partial class AppData
+    {
+        /** 新しい街の所持金 */
+        public const long NEWGAME_MONEY = 10000;
+        /** データ表の初期状態（新しい街で戻す） */
+        byte[] initTables_;
+        object initTablesOf_;
+
+        //=========================================================================
+        // システムセーブ
+        //=========================================================================
+        public void InitSystemSaveData()
+        {
+            sysSave_ = new Property(SYSSAVEI_END, SYSSAVEL_END, SYSSAVES_END, SYSSAVEB_END);
+            for (int i = 0; i < SYSSAVES_END; i++) sysSave_.strs[i] = "";
+            for (int i = 0; i < SYSSAVEB_END; i++) sysSave_.bins[i] = new byte[0];
+            sysSave_.ints[SYSSAVEI_VER] = APPLI_VERSION;
+            // 同梱のリソースがあるのでダウンロード済み
+            sysSave_.ints[SYSSAVEI_FLAG] = BitUtil.On(0, 1);
+            sysSave_.ints[SYSSAVEI_DLCNT] = strDatFileName_.Length;
+            sysSave_.ints[SYSSAVEI_BGM_LEVEL] = 3;
+            sysSave_.ints[SYSSAVEI_SE_LEVEL] = 3;
+            foreach (int i in new int[] { SYSSAVEI_SAVE1_DATE, SYSSAVEI_SAVE2_DATE, SYSSAVEI_AUTO1_DATE, SYSSAVEI_AUTO2_DATE }) sysSave_.ints[i] = -1;
+            foreach (int i in new int[] { SYSSAVES_SAVE1_MONEY, SYSSAVES_SAVE2_MONEY, SYSSAVES_AUTO1_MONEY, SYSSAVES_AUTO2_MONEY }) sysSave_.strs[i] = "0";
+            sysSave_.lngs[SYSSAVEL_MONEY_HIGHSCORE] = 5000;
+        }
+
+        // メソッド - システムセーブ読み込み（無ければ false）
+        public bool LoadSystem()
+        {
+            try
+            {
+                byte[] b = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SYSSAVE);
+                if (b == null || b.Length == 0) return false;
+                sysSave_ = Property.FromBytes(b);
+                return sysSave_ != null && sysSave_.ints.Length >= SYSSAVEI_END;
+            }
+            catch (Exception e)
+            {
+                Log.Info(e);
+                return false;
+            }
+        }
+
+        public void SaveSystem()
+        {
+            WriteRecord(RSSYS_SYSSAVE, sysSave_.ToBytes());
+        }
+
+        static void WriteRecord(int record, byte[] data)
+        {
+            RecordStore rs = RecordStore.OpenRecordStore(RS_SYSTEM);
+            try { rs.WriteRecord(record, data); }
+            finally { rs.CloseRecordStore(); }
+        }
+
+        //=========================================================================
+        // ゲームセーブ
+        //=========================================================================
+        // メソッド - 新しい街
+        public void NewGame(int slot, string townName)
+        {
+            CharacterData player = characterData_[0];
+            string name = player.GetName();
+            int gender = player.gender_;
+            ResetTables();
+            player.SetName(name);
+            player.gender_ = gender;
+
+            currentSaveSlot_ = slot;
+            save_ = new Property(SAVEI_END, SAVEL_END, SAVES_END, SAVEB_END);
+            for (int i = 0; i < SAVEB_END; i++) save_.bins[i] = new byte[0];
+            save_.ints[SAVEI_SAVEVER] = APPLI_VERSION;
+            save_.ints[SAVEI_SAVEDATA_VERSION] = APPLI_VERSION;
+            save_.ints[SAVEI_GAME_SPEED] = 1;
+            save_.lngs[SAVEL_MONEY] = NEWGAME_MONEY;
+            save_.strs[SAVES_NAME] = townName;
+            eventNum_ = new int[eventData_.Length];
+            StartGame();
+            player.ChangeState(1);  // 最初の冒険者は主人公
+            player.new_ = false;
+        }
+
+        public void SaveGame() { SaveGame(false); }
+
+        // メソッド - 中断データ（オートセーブ）
+        public void SaveAuto() { SaveGame(true); }
+
+        void SaveGame(bool auto)
+        {
+            saveLine_ = 1;
+            save_.bins[SAVEB_DELAY_EVENTS] = Pack(w => { WriteInts(w, eventNum_); });
+            saveLine_ = 2;
+            save_.bins[SAVEB_ACCESSORY] = Pack(w => { foreach (AccessoryData d in accessoryData_) d.SaveState(w); });
+            save_.bins[SAVEB_ARMOUR] = Pack(w => { foreach (ArmourData d in armourData_) d.SaveState(w); });
+            save_.bins[SAVEB_ASEVENT] = Pack(w => { foreach (AsEventData d in asEventData_) d.SaveState(w); });
+            save_.bins[SAVEB_CHARADATA] = Pack(w => { foreach (CharacterData d in characterData_) d.SaveState(w); });
+            save_.bins[SAVEB_ITEM] = Pack(w => { foreach (ItemData d in itemData_) d.SaveState(w); });
+            save_.bins[SAVEB_JOB] = Pack(w => { foreach (JobData d in jobData_) d.SaveState(w); });
+            save_.bins[SAVEB_MPOTRECIPE] = Pack(w => { foreach (MagicPotRecipe d in magicPotRecipe_) d.SaveState(w); });
+            save_.bins[SAVEB_TENANTDATA] = Pack(w => { foreach (TenantData d in tenantData_) d.SaveState(w); });
+            save_.bins[SAVEB_WEAPON] = Pack(w => { foreach (WeaponData d in weaponData_) d.SaveState(w); });
+            saveLine_ = 3;
+            UserData ud = UserData.GetInstance();
+            save_.bins[SAVEB_USERDATA] = Pack(w => {
+                WriteInts(w, UserInts(ud));
+                WriteInts(w, ud.mpotParam_);
+                w.Write(ud.ranking_point);
+            });
+            saveLine_ = 4;
+            save_.bins[SAVEB_TENANT] = Pack(w => {
+                int n = ud.tenantList_ == null ? 0 : ud.tenantList_.Size();
+                w.Write(n);
+                for (int i = 0; i < n; i++)
+                {
+                    Tenant t = (Tenant)ud.tenantList_.ElementAt(i);
+                    WriteInts(w, new int[] { t.data_.id_, t.baseAddress_[0], t.baseAddress_[1], t.inversion_, t.firstMyHome_, t.myHomeCharaDataId_ });
+                }
+            });
+            save_.bins[SAVEB_MAP] = Pack(w => {
+                w.Write(UserData.townAddressIndex);
+                foreach (Mapchip[] row in mapchip_) foreach (Mapchip c in row) w.Write(c.road_);
+            });
+            saveLine_ = 5;
+            int slot = currentSaveSlot_;
+            WriteRecord((auto ? RSSYS_AUTO1 : RSSYS_SAVE1) + slot, save_.ToBytes());
+            saveLine_ = 6;
+            // タイトルのスロット一覧に出す名前・日付・所持金
+            long money = save_.lngs[SAVEL_MONEY];
+            sysSave_.ints[(auto ? SYSSAVEI_AUTO1_DATE : SYSSAVEI_SAVE1_DATE) + slot] = save_.ints[SAVEI_YEAR] * 10000 + save_.ints[SAVEI_MONTH] * 100 + save_.ints[SAVEI_WEEK];
+            sysSave_.strs[(auto ? SYSSAVES_AUTO1_NAME : SYSSAVES_SAVE1_NAME) + slot] = save_.strs[SAVES_NAME];
+            sysSave_.strs[(auto ? SYSSAVES_AUTO1_MONEY : SYSSAVES_SAVE1_MONEY) + slot] = "" + money;
+            sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = slot;
+            // ハイスコア
+            if (ud.ranking_point > sysSave_.lngs[SYSSAVEL_HIGHSCORE])
+            {
+                sysSave_.lngs[SYSSAVEL_HIGHSCORE] = ud.ranking_point;
+                sysSave_.strs[SYSSAVES_HIGHSCORE_NAME] = save_.strs[SAVES_NAME];
+            }
+            if (money > sysSave_.lngs[SYSSAVEL_MONEY_HIGHSCORE])
+            {
+                sysSave_.lngs[SYSSAVEL_MONEY_HIGHSCORE] = money;
+                sysSave_.strs[SYSSAVES_MONEY_HIGHSCORE_NAME] = save_.strs[SAVES_NAME];
+            }
+            SaveSystem();
+            saveLine_ = 0;
+        }
+
+        // メソッド - ロード（auto: 中断データ）
+        public void LoadGame(int slot, bool auto)
+        {
+            byte[] b = RecordStore.ReadRecord(RS_SYSTEM, (auto ? RSSYS_AUTO1 : RSSYS_SAVE1) + slot);
+            Property save = Property.FromBytes(b);
+            ResetTables();
+            save_ = save;
+            currentSaveSlot_ = slot;
+            Unpack(SAVEB_ACCESSORY, r => { foreach (AccessoryData d in accessoryData_) d.LoadState(r); });
+            Unpack(SAVEB_ARMOUR, r => { foreach (ArmourData d in armourData_) d.LoadState(r); });
+            Unpack(SAVEB_ASEVENT, r => { foreach (AsEventData d in asEventData_) d.LoadState(r); });
+            Unpack(SAVEB_ITEM, r => { foreach (ItemData d in itemData_) d.LoadState(r); });
+            Unpack(SAVEB_JOB, r => { foreach (JobData d in jobData_) d.LoadState(r); });
+            Unpack(SAVEB_MPOTRECIPE, r => { foreach (MagicPotRecipe d in magicPotRecipe_) d.LoadState(r); });
+            Unpack(SAVEB_TENANTDATA, r => { foreach (TenantData d in tenantData_) d.LoadState(r); });
+            Unpack(SAVEB_WEAPON, r => { foreach (WeaponData d in weaponData_) d.LoadState(r); });
+            Unpack(SAVEB_CHARADATA, r => { foreach (CharacterData d in characterData_) d.LoadState(r); });
+            eventNum_ = new int[eventData_.Length];
+            Unpack(SAVEB_DELAY_EVENTS, r => { ReadInts(r, eventNum_); });
+            StartGame();
+            UserData ud = UserData.GetInstance();
+            Unpack(SAVEB_USERDATA, r => {
+                int[] v = ReadInts(r, UserInts(ud));
+                ud.townPoint_ = v[0]; ud.townPopuarPoint_ = v[1]; ud.townPopuarPointStock_ = v[2]; ud.townPopuarMaxRecord_ = v[3];
+                ud.monsterRank_ = v[4]; ud.medalNum_ = v[5]; ud.nowRank_ = v[6]; ud.eventActFlg_ = v[7]; ud.questNum_ = v[8];
+                ud.questRank_ = v[9]; ud.asEventNum_ = v[10]; ud.asEventNumSeason_ = v[11]; ud.monthCnt_ = v[12];
+                ud.questPoint_ = v[13]; ud.downNum_ = v[14]; ud.itemDiscoverNum_ = v[15];
+                ReadInts(r, ud.mpotParam_);
+                ud.ranking_point = r.ReadInt64();
+            });
+            Unpack(SAVEB_TENANT, r => {
+                int n = r.ReadInt32();
+                for (int i = 0; i < n; i++)
+                {
+                    int[] v = ReadInts(r, new int[6]);
+                    Tenant t = TenantData.Build(new int[] { v[1], v[2] }, v[0], v[3], true, true);
+                    t.firstMyHome_ = v[4];
+                    t.myHomeCharaDataId_ = v[5];
+                }
+            });
+            Unpack(SAVEB_MAP, r => {
+                UserData.townAddressIndex = r.ReadInt32();
+                foreach (Mapchip[] row in mapchip_) foreach (Mapchip c in row) c.road_ = r.ReadBoolean();
+            });
+            sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = slot;
+        }
+
+        // 街を始めるときの共通の初期化（UserData・マップ・ポップアップ）
+        void StartGame()
+        {
+            UserData ud = UserData.GetInstance();
+            ud.Setting();
+            ud.tenantList_ = new Vector();
+            ud.CreateMap();
+            popupMessages_ = new Vector();
+            popupScriptBuffer_ = new Vector();
+            delayEvents_ = new Vector();
+        }
+
+        static int[] UserInts(UserData ud)
+        {
+            return new int[] { ud.townPoint_, ud.townPopuarPoint_, ud.townPopuarPointStock_, ud.townPopuarMaxRecord_,
+                ud.monsterRank_, ud.medalNum_, ud.nowRank_, ud.eventActFlg_, ud.questNum_,
+                ud.questRank_, ud.asEventNum_, ud.asEventNumSeason_, ud.monthCnt_,
+                ud.questPoint_, ud.downNum_, ud.itemDiscoverNum_ };
+        }
+
+        // データ表を初期状態に戻す（初回に初期状態を覚えておく）
+        void ResetTables()
+        {
+            if (initTablesOf_ != characterData_)
+            {
+                initTablesOf_ = characterData_;
+                initTables_ = Pack(w => SaveTables(w));
+            }
+            using (BinaryReader r = new BinaryReader(new MemoryStream(initTables_)))
+            {
+                foreach (AccessoryData d in accessoryData_) d.LoadState(r);
+                foreach (ArmourData d in armourData_) d.LoadState(r);
+                foreach (AsEventData d in asEventData_) d.LoadState(r);
+                foreach (ItemData d in itemData_) d.LoadState(r);
+                foreach (JobData d in jobData_) d.LoadState(r);
+                foreach (MagicPotRecipe d in magicPotRecipe_) d.LoadState(r);
+                foreach (TenantData d in tenantData_) d.LoadState(r);
+                foreach (WeaponData d in weaponData_) d.LoadState(r);
+                foreach (CharacterData d in characterData_) d.LoadState(r);
+            }
+        }
+
+        void SaveTables(BinaryWriter w)
+        {
+            foreach (AccessoryData d in accessoryData_) d.SaveState(w);
+            foreach (ArmourData d in armourData_) d.SaveState(w);
+            foreach (AsEventData d in asEventData_) d.SaveState(w);
+            foreach (ItemData d in itemData_) d.SaveState(w);
+            foreach (JobData d in jobData_) d.SaveState(w);
+            foreach (MagicPotRecipe d in magicPotRecipe_) d.SaveState(w);
+            foreach (TenantData d in tenantData_) d.SaveState(w);
+            foreach (WeaponData d in weaponData_) d.SaveState(w);
+            foreach (CharacterData d in characterData_) d.SaveState(w);
+        }
+
+        static byte[] Pack(Action<BinaryWriter> f)
+        {
+            MemoryStream ms = new MemoryStream();
+            BinaryWriter w = new BinaryWriter(ms);
+            f(w);
+            w.Flush();
+            return ms.ToArray();
+        }
+
+        void Unpack(int block, Action<BinaryReader> f)
+        {
+            byte[] b = save_.bins[block];
+            if (b == null || b.Length == 0) return;
+            using (BinaryReader r = new BinaryReader(new MemoryStream(b))) f(r);
+        }
+
+        static void WriteInts(BinaryWriter w, int[] a)
+        {
+            w.Write(a.Length);
+            foreach (int v in a) w.Write(v);
+        }
+
+        static int[] ReadInts(BinaryReader r, int[] a)
+        {
+            int n = r.ReadInt32();
+            for (int i = 0; i < n; i++)
+            {
+                int v = r.ReadInt32();
+                if (i < a.Length) a[i] = v;
+            }
+            return a;
+        }
+
+        //=========================================================================
+        // お金（recordId は UserData.RECORD_NAME の種類）
+        //=========================================================================
+        public void AddMoney(long value, int recordId)
+        {
+            save_.lngs[SAVEL_MONEY] += value;
+            Record(recordId, 0, value);
+        }
+
+        public void SubMoney(long value, int recordId)
+        {
+            save_.lngs[SAVEL_MONEY] -= value;
+            Record(recordId, 1, value);
+        }
+
+        void Record(int recordId, int io, long value)
+        {
+            int[][][] rec = UserData.GetInstance().records_;
+            if (recordId >= 0 && recordId < rec[0].Length) rec[save_.ints[SAVEI_MONTH] % rec.Length][recordId][io] += (int)value;
+        }
+
+        public bool ChPayMoney(long value)
+        {
+            return save_.lngs[SAVEL_MONEY] >= value;
+        }
+
+        //=========================================================================
+        // ハイスコア
+        //=========================================================================
+        public long GetHighScore() { return sysSave_.lngs[SYSSAVEL_HIGHSCORE]; }
+        public long GetNetHighScore() { return sysSave_.lngs[SYSSAVEL_NET_HIGHSCORE]; }
+        public long GetMoneyHighScore() { return sysSave_.lngs[SYSSAVEL_MONEY_HIGHSCORE]; }
+        public long GettMoneyNetHighScore() { return sysSave_.lngs[SYSSAVEL_MONEY_NET_HIGHSCORE]; }
+
+        //=========================================================================
+        // 通信
+        //=========================================================================
+        public byte[] CgiRegist(string id, string score)
+        {
+            return Http.Connect(Config.URL_REGIST + "?id=" + Uri.EscapeDataString(id) + "&score=" + Uri.EscapeDataString(score), null, false);
+        }
+
+        public byte[] CgiGetScore(string ids)
+        {
+            return Http.Connect(Config.URL_SCORE + "?ids=" + Uri.EscapeDataString(ids), null, false);
+        }
+
+        // メソッド - ファイルをダウンロードしてレコードごとに分ける（4バイトの長さ＋中身の並び）
+        public byte[][] PhpDlFile(string dir, string fileName)
+        {
+            byte[] b = Http.Connect(Config.URL_DL + "?file=" + Uri.EscapeDataString(fileName), null, false);
+            Vector v = new Vector();
+            for (int p = 0; p + 4 <= b.Length; )
+            {
+                int len = (b[p] << 24) | (b[p + 1] << 16) | (b[p + 2] << 8) | b[p + 3];
+                byte[] d = new byte[len];
+                Array.Copy(b, p + 4, d, 0, len);
+                v.AddElement(d);
+                p += 4 + len;
+            }
+            byte[][] ret = new byte[v.Size()][];
+            for (int i = 0; i < ret.Length; i++) ret[i] = (byte[])v.ElementAt(i);
+            return ret;
+        }
+
+        public string GetHttpErrorText()
+        {
+            return "通信に失敗しました。\n電波の良い所でもう一度お試しください。";
+        }
+
+        // メソッド - 今のスロットのセーブデータを文章（エラーログ）付きで送る（flag: 結果をダイアログで出す）
+        public void SendSaveData(string text, bool flag)
+        {
+            Dialog dialog;
+            try
+            {
+                byte[] data = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SAVE1 + System.Math.Max(currentSaveSlot_, 0)) ?? new byte[0];
+                Http.Connect(Config.URL_SEND + "?text=" + Uri.EscapeDataString(text), data, false);
+                dialog = new Dialog(0, "送信完了");
+                dialog.SetText("セーブデータを送信しました");
+            }
+            catch (Exception e)
+            {
+                Log.Info(e);
+                dialog = new Dialog(0, "ｴﾗｰ");
+                dialog.SetText(GetHttpErrorText());
+            }
+            if (flag) dialog.Show();
+        }
+
+        // メソッド - リソースの再ダウンロード（次の起動処理で読み込まれる）
+        public void ResourceReDownload()
+        {
+            sysSave_.ints[SYSSAVEI_DLCNT] = 0;
+            sysSave_.ints[SYSSAVEI_FLAG] = BitUtil.Off(sysSave_.ints[SYSSAVEI_FLAG], 1);
+            SaveSystem();
+            try
+            {
+                frmBoot_.Download();
+            }
+            catch (Exception e)
+            {
+                Log.Info(e);
+                Dialog dialog = new Dialog(0, "ｴﾗｰ");
+                dialog.SetText(GetHttpErrorText());
+                dialog.Show();
+            }
+        }
+    }
+}
