@@ -51,6 +51,8 @@ namespace form
 		int[] cursor_ = new int[]{4, 4};
 		// クエスト継続の確認
 		SubForm continueForm_;
+		// 月末の画面が閉じたらオートセーブ
+		bool autoSave_;
 		UserData udat_;
 
 		public GameForm() : base(AppData.FORMID_GAME)
@@ -65,6 +67,7 @@ namespace form
 			{	// 新しい街・ロードした街
 				lastSave_ = apdat_.save_;
 				continueForm_ = null;
+				autoSave_ = false;
 				ChangeState(0);
 				apdat_.PlayBgmMain();
 			}
@@ -130,6 +133,18 @@ namespace form
 					apdat_.AddPopupMessage(26, null);
 				}
 				continueForm_ = null;
+			}
+			if (autoSave_)
+			{
+				autoSave_ = false;
+				try
+				{
+					apdat_.SaveAuto();
+				}
+				catch (Exception e)
+				{
+					Log.Info(e);
+				}
 			}
 			apdat_.UpdatePopupMessage();
 			if (state_ == 1)
@@ -204,14 +219,7 @@ namespace form
 			{
 				Push(new SubForm(TYPE_TAX_INCOME));
 			}
-			try
-			{
-				apdat_.SaveAuto();
-			}
-			catch (Exception e)
-			{
-				Log.Info(e);
-			}
+			autoSave_ = true;
 		}
 
 		// 建設モード

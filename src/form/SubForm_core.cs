@@ -48,6 +48,10 @@ namespace form {
       "街の情報", "冒険者", "本日の収入", "アイテム", "装備", "閉じる",
       "セーブ", "設定", "マニュアル", "ハイスコア", "ゲーム終了", "つづきから", "はじめから", "削除する", "タイトルへ" };
     const int MENU_H = 28;
+    // 一覧を選ぶ画面（空だと選べない）
+    static readonly int[] LIST_TYPES = { 22, 27, 40, 80, TYPE_INFO_MEMBERLIST, TYPE_INFO_ITEM, TYPE_INFO_TENANT, TYPE_TENANT_ITEMSELECT, TYPE_DEVELMP_RECIPESELECT,
+      TYPE_CHARA_JOBCHANGE_LIST, TYPE_CHARA_JOBCHANGE_INFO, TYPE_TENANT_EQUIPLIST, TYPE_SHOPPING_ITEMSELECT, TYPE_SHOPPING_TENANT, TYPE_MYHOME_TAX,
+      TYPE_QUEST_FINISH_MONSTER, TYPE_AS_EVENT_AFTER, TYPE_EQUIP_INFO, TYPE_EQUIP_INFO_FROM_PRESENT, TYPE_EQUIP_INFO_FROM_TENANT };
 
     //=========================================================================
     // フィールド
@@ -112,6 +116,7 @@ namespace form {
     private void Setup() {
       AppData ad = apdat_;
       int left = 0, right = 2;
+      if (IsMenu() && type_ != 20) y_ = AppData.ClampMax(y_, 262 - MENU_H * MenuIds().Length);  // 画面からはみ出さない
       switch (type_) {
         case 0: case 2: case TYPE_CAMERAMOVE_DUNGEON: case TYPE_CAMERAMOVE_MA: case TYPE_CAMERAMOVE_MAA: case TYPE_CAMERAMOVE_SELECTQUEST:
           right = 0; break;
@@ -206,6 +211,13 @@ namespace form {
       }
       if (ary1 == null) ary1 = new Vector();
       if (ary2 == null) ary2 = new Vector();
+      if (ary1.Size() == 0 && System.Array.IndexOf(LIST_TYPES, type_) >= 0) {
+        // 一覧が空の画面は操作できないので、知らせるだけの画面にする
+        type_ = 2;
+        text_ = LT("何もありません");
+        selectButtons_ = new string[] { "OK" };
+        left = 0;
+      }
       SetSoftLabel(AppData.softLabels_[left], AppData.softLabels_[right], null, null);
     }
 

@@ -18,9 +18,12 @@ namespace form {
 
     public override void Draw(Graphics g) {
       base.Draw(g);
-      if (wait_ > 0 || untilActiveHide_) return;
+      if (wait_ > 0 || untilActiveHide_ || Covered()) return;
       switch (type_) {
-        case 12: if (Jp()) DrawConfig_jp(g); else DrawConfig_en(g); return;
+        case 12:
+          if (Jp()) DrawConfig_jp(g); else DrawConfig_en(g);
+          DrawConfigMarks(g);
+          return;
         case TYPE_QUEST_INFO: Draw_dungeonInfo(g, quest_, 1); return;
         case TYPE_CAMERAMOVE_DUNGEON: case TYPE_CAMERAMOVE_MA: case TYPE_CAMERAMOVE_MAA: case TYPE_CAMERAMOVE_SELECTQUEST:
         case TYPE_SHOPPING_ACT_AFTER: case TYPE_TP_LOCKOFF: case TYPE_TAX_INCOME:
@@ -29,7 +32,7 @@ namespace form {
       g.SetColor(SC_WINDOW_BLACK);
       if (IsMenu()) {
         int[] ids = MenuIds();
-        apdat_.DrawBox(g, x_, y_ - 14, x_ + 92 + (En() ? MAINMENUBAR_ADD : 0), y_ - 14 + MENU_H * ids.Length);
+        apdat_.DrawBox(g, x_, y_ - 14, x_ + (type_ == 3 ? 68 : 100) + (En() ? MAINMENUBAR_ADD : 0), y_ - 14 + MENU_H * ids.Length);
         g.SetColor(SC_WINDOW_BLACK);
         for (int i = 0; i < ids.Length; i++) g.DrawString((i == select_ ? "▶" : "　") + LT(MENU_NAMES[ids[i]]), x_ + 4, y_ - 6 + MENU_H * i);
         if (type_ == 3) g.DrawString(LT("所持金") + " " + Money(), x_ + 4, y_ - 6 + MENU_H * ids.Length + 4);
@@ -69,6 +72,40 @@ namespace form {
         string b = "";
         for (int i = 0; i < buttons_.Length; i++) b += (i == select_ ? "▶" : "　") + LT(buttons_[i]) + " ";
         g.DrawString(b, 120, y + 4, 2);
+      }
+    }
+
+    // 上に別の画面が重なっていれば描かない（会話と、メニューの上のメニューは重ねて見せる）
+    private bool Covered() {
+      FormManager fm = FormManager.GetInstance();
+      bool above = false;
+      for (int i = 0; i < fm.GetFormsNum(); i++) {
+        kairo.unity.form.FormBase f = fm.GetForm(i);
+        if (f == this) { above = true; continue; }
+        if (!above) continue;
+        SubForm sf = f as SubForm;
+        if (sf == null) return true;
+        bool popup = (sf.type_ == 0 && type_ != 0) || (IsMenu() && sf.IsMenu());
+        if (!popup) return true;
+      }
+      return false;
+    }
+
+    // 設定画面のカーソル（▶）と選ばれている値（●）を文字で
+    private void DrawConfigMarks(Graphics g) {
+      string[][] names = Jp() ? CONFIG_VALUE_NAMES : CONFIG_EN_VALUE_NAMES;
+      int top = 120 - DEF_WSIZE_H7 / 2 + 16 + 4 + 10, left = 120 - 105 + 4 + 10;
+      g.SetColor(SC_WINDOW_BLACK);
+      for (int i = 0; i < names.Length; i++) {
+        int y = top + 24 * i;
+        if (i == select_) g.DrawString("▶", left - 12, y);
+        int v = GetTouchValue(CONFIG_VALUES[i], 0);
+        if (CONFIG_VALUE_REVERSE[i]) v = (v + 1) % 2;
+        if (i == CONFIG_ORIENTATION) v = v == -1 ? 0 : 1;
+        if (v < 0 || v >= names[i].Length) continue;
+        int[] a = apdat_.GetEvenlyDivisionArea(left + TYPE_CHARA_PRESENT_ITEMSELECT_INFO, 120 + 105 - 4 - 15, 2, v, 2);
+        int cx = a[0] + (a[1] - a[0]) / 2 - g.GetFont(null).StringWidth(LT(names[i][v])) / 2;
+        g.DrawString("●", cx - 12, y);
       }
     }
 

@@ -124,14 +124,14 @@ namespace main
             return IsPushSoftLabel(label) || Canvas.GetInstance().CheckKeyPulse(key);
         }
 
-        // メソッド - メニューのサブフォームを全部閉じて街に戻る（出したばかりの会話は残す）
+        // メソッド - メニューのサブフォームを全部閉じる（メニューから出したばかりの窓や会話は残る）
         public bool RemoveAllMenuForms()
         {
             FormManager fm = FormManager.GetInstance();
             for (int i = fm.GetFormsNum() - 1; i >= 1; i--)
             {
                 SubForm sf = fm.GetForm(i) as SubForm;
-                if (sf != null && sf.type_ != 0) sf.Pop();
+                if (sf != null && sf.IsMenu()) sf.Pop();
             }
             return true;
         }

@@ -85,7 +85,7 @@ namespace main
             for (int i = 0; i < SAVEB_END; i++) save_.bins[i] = new byte[0];
             save_.ints[SAVEI_SAVEVER] = APPLI_VERSION;
             save_.ints[SAVEI_SAVEDATA_VERSION] = APPLI_VERSION;
-            save_.ints[SAVEI_GAME_SPEED] = 1;
+            save_.ints[SAVEI_GAME_SPEED] = 0;
             save_.lngs[SAVEL_MONEY] = NEWGAME_MONEY;
             save_.strs[SAVES_NAME] = townName;
             eventNum_ = new int[eventData_.Length];
@@ -384,11 +384,16 @@ namespace main
             if (flag) dialog.Show();
         }
 
-        // メソッド - リソースの再ダウンロード（次の起動処理で読み込まれる）
+        // メソッド - リソースの再ダウンロード（次の起動処理で読み込まれる。失敗したら元のリソースに戻す）
         public void ResourceReDownload()
         {
+            RecordStore rs = RecordStore.OpenRecordStore(RS_RESOURCE);
+            byte[][] old = new byte[rs.GetNumRecords()][];
+            for (int i = 0; i < old.Length; i++) old[i] = rs.ReadRecord(i);
+            rs.CloseRecordStore();
+            int flag = sysSave_.ints[SYSSAVEI_FLAG], cnt = sysSave_.ints[SYSSAVEI_DLCNT];
             sysSave_.ints[SYSSAVEI_DLCNT] = 0;
-            sysSave_.ints[SYSSAVEI_FLAG] = BitUtil.Off(sysSave_.ints[SYSSAVEI_FLAG], 1);
+            sysSave_.ints[SYSSAVEI_FLAG] = BitUtil.Off(flag, 1);
             SaveSystem();
             try
             {
@@ -397,6 +402,13 @@ namespace main
             catch (Exception e)
             {
                 Log.Info(e);
+                rs = RecordStore.OpenRecordStore(RS_RESOURCE);
+                while (rs.GetNumRecords() > 0) rs.RemoveLastRecord();
+                foreach (byte[] b in old) rs.AddRecord(b);
+                rs.CloseRecordStore();
+                sysSave_.ints[SYSSAVEI_FLAG] = flag;
+                sysSave_.ints[SYSSAVEI_DLCNT] = cnt;
+                SaveSystem();
                 Dialog dialog = new Dialog(0, "ｴﾗｰ");
                 dialog.SetText(GetHttpErrorText());
                 dialog.Show();

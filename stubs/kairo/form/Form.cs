@@ -66,9 +66,10 @@ namespace kairo.unity.form
 		{
 		}
 
-		// メソッド - 上に積む (Init)
+		// メソッド - 上に積む (Init; もう積んであるフォームはそのまま)
 		public bool Push(FormBase form)
 		{
+			if (forms_.Contains(form)) return true;
 			forms_.Add(form);
 			form.Init();
 			return true;
