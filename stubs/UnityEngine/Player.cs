@@ -33,10 +33,8 @@ namespace UnityEngine
 			}
 			catch (Exception) { }
 			Dialog.ask_ = Ask;
-			app_ = new main.Main();
-			app_.DoCreate();
-			Settle();
-			Show();
+			Start();
+			Console.Write(Screen());
 			string line;
 			while (!quit_ && !Ended() && (line = Console.ReadLine()) != null)
 			{
@@ -49,11 +47,18 @@ namespace UnityEngine
 					Console.WriteLine("[Error] " + e);
 				}
 				if (quit_) break;
-				Settle();
-				Show();
+				Console.Write(Screen());
 			}
 			if (Ended()) Console.WriteLine("[End]");
 			app_.DoDestroy();
+		}
+
+		// メソッド - アプリを作って起動画面が終わるまで進める
+		public static void Start()
+		{
+			app_ = new main.Main();
+			app_.DoCreate();
+			Settle();
 		}
 
 		// メソッド - 1フレーム (更新と描画)
@@ -70,7 +75,7 @@ namespace UnityEngine
 			for (int i = 0; i < frames && !Ended(); i++) Frame(0);
 		}
 
-		private static bool Ended()
+		public static bool Ended()
 		{
 			return app_.terminated_ || app_.GetFormManager().GetFormsNum() == 0;
 		}
@@ -89,7 +94,14 @@ namespace UnityEngine
 			return i < 0 || name.Length == 0 ? 0 : 1 << i;
 		}
 
-		private static void Command(string line)
+		// メソッド - コマンドを1つ実行して、起動画面に戻ったらそれが終わるまで進める
+		public static void Command(string line)
+		{
+			Do(line);
+			Settle();
+		}
+
+		private static void Do(string line)
 		{
 			string[] w = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 			if (w.Length == 0) return;
@@ -139,17 +151,18 @@ namespace UnityEngine
 		}
 
 		// メソッド - 一番上のフォーム、ソフトキー、最後のフレームの文字 (上から)
-		private static void Show()
+		public static string Screen()
 		{
 			FormBase top = app_.GetFormManager().GetTopForm();
 			string[] soft = Canvas.GetInstance().softLabel_;
-			Console.WriteLine("[Form] " + (top == null ? "(none)" : top.ToString()));
-			Console.WriteLine("[Soft] " + soft[0] + " | " + soft[1]);
+			StringBuilder sb = new StringBuilder();
+			sb.AppendLine("[Form] " + (top == null ? "(none)" : top.ToString()));
+			sb.AppendLine("[Soft] " + soft[0] + " | " + soft[1]);
 			foreach (var t in Graphics.texts_.OrderBy(t => t.y).ThenBy(t => t.x))
 			{
-				Console.WriteLine(t.x.ToString().PadLeft(4) + "," + t.y.ToString().PadLeft(4) + "  " + t.s.Replace("\n", "\\n"));
+				sb.AppendLine(t.x.ToString().PadLeft(4) + "," + t.y.ToString().PadLeft(4) + "  " + t.s.Replace("\n", "\\n"));
 			}
-			Console.WriteLine();
+			return sb.AppendLine().ToString();
 		}
 	}
 }

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using Xunit;
+using UnityEngine;
+using kairo.unity.ui;
+using main;
+using form;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace tests
+{
+	// The game as the player runs it: one app for the whole run, saves in a temporary folder.
+	static class Game
+	{
+		public static readonly string SaveDir = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
+		static bool started_;
+
+		// Runs the player's commands and returns what the screen shows after the last one.
+		public static string Do(params string[] commands)
+		{
+			if (!started_)
+			{
+				started_ = true;
+				Environment.SetEnvironmentVariable("PROGRAM_SAVE_DIR", SaveDir);
+				Player.Start();
+			}
+			foreach (string c in commands) Player.Command(c);
+			return Player.Screen();
+		}
+
+		public static AppData App { get { Do(); return AppData.GetInstance(); } }
+		public static object Top { get { return FormManager.GetInstance().GetTopForm(); } }
+
+		// Back to the title, as the menu's "タイトルへ" does.
+		public static string Title()
+		{
+			Do();
+			Dialog.answers_.Clear();
+			FormManager.GetInstance().ChangeCurrentForm(AppData.GetInstance().frmTitle_);
+			return Do("wait 100");
+		}
+
+		// A new town in slot 1 (overwriting it), at the town screen.
+		public static string NewTown()
+		{
+			Title();
+			Do("fire");
+			if (AppData.GetInstance().sysSave_.ints[AppData.SYSSAVEI_SAVE1_DATE] != -1) Do("fire", "down", "fire", "fire");
+			return Do("down", "down", "down", "fire", "wait 20");
+		}
+	}
+}
