@@ -14,6 +14,8 @@ namespace tests
 	static class Game
 	{
 		public static readonly string SaveDir = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
+		// The game-server stand-in's port on this machine (free when the run starts).
+		public static readonly int Port = FreePort();
 		static bool started_;
 
 		// Runs the player's commands and returns what the screen shows after the last one.
@@ -23,10 +25,21 @@ namespace tests
 			{
 				started_ = true;
 				Environment.SetEnvironmentVariable("PROGRAM_SAVE_DIR", SaveDir);
+				Environment.SetEnvironmentVariable("PROGRAM_SERVER", "http://127.0.0.1:" + Port);
+				Environment.SetEnvironmentVariable("PROGRAM_SERVER_DIR", Path.Combine(SaveDir, "server"));
 				Player.Start();
 			}
 			foreach (string c in commands) Player.Command(c);
 			return Player.Screen();
+		}
+
+		static int FreePort()
+		{
+			var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			return port;
 		}
 
 		public static AppData App { get { Do(); return AppData.GetInstance(); } }
