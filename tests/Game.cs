@@ -59,7 +59,8 @@ namespace tests
 		{
 			Title();
 			Do("fire");
-			if (AppData.GetInstance().sysSave_.ints[AppData.SYSSAVEI_SAVE1_DATE] != -1) Do("fire", "down", "fire", "fire");
+			if (AppData.GetInstance().sysSave_.ints[AppData.SYSSAVEI_SAVE1_DATE] != -1) Do("fire", "down", "fire", "left", "fire");
+			else Do("fire");
 			return Do("down", "down", "down", "fire", "wait 20");
 		}
 	}
