@@ -30,7 +30,7 @@ namespace tests
 		static string Talk()
 		{
 			string s = Game.Do();
-			for (int i = 0; i < 20 && Game.Top.ToString().StartsWith("SubForm:0 "); i++) s = Game.Do("fire", "fire");
+			for (int i = 0; i < 20 && Game.Top.ToString().StartsWith("SubForm:0 "); i++) s = Game.Do("fire", "wait 3");
 			return s;
 		}
 
@@ -102,9 +102,150 @@ namespace tests
 		{
 			TownTest.Town();
 			Money = 499;
-			string s = Build(1, 0);
+			string s = Menu(0, "wait 3", "right", "fire");
 			Assert.Contains("お金が足りません", s);
 			Assert.Null(U.tenantList_ == null || U.tenantList_.Size() == 0 ? null : "built");
+		}
+
+		// クエストを選んで払い、集まったパーティ（SubForm 25）まで
+		static string Gather()
+		{
+			TownTest.Town();
+			Menu(1, "fire", "wait 3", "fire", "wait 3", "fire", "wait 80");
+			return Talk();
+		}
+
+		[Fact]
+		public void QuestChosenPaidJoinedAndDepartedThenQuit()
+		{
+			string s = Gather();
+			Assert.Contains("SubForm:25 ", s);
+			Assert.Contains("冒険太郎", s);
+			Assert.Equal(9900, Money);
+			Game.Do("down", "fire", "wait 3");	// なかまに加える
+			Game.Do("fire", "wait 3");
+			s = Talk();
+			Assert.Contains("アレン", s);
+			Assert.Equal(9840, Money);
+			Assert.Equal(2, U.joinQuestList_.Size());
+			Game.Do("soft1", "wait 3", "fire", "wait 60");	// 出発
+			Assert.True(U.IsSelectQuest());
+			Assert.Contains("はじまりの洞窟", Game.Do("wait 3"));
+			s = Menu(1);
+			Assert.Contains("クエスト中止", s);
+			Game.Do("down", "fire", "wait 3", "fire", "wait 3");
+			Talk();
+			Assert.False(U.IsSelectQuest());
+			Assert.Equal(0, U.joinQuestList_.Size());
+		}
+
+		[Fact]
+		public void QuestAndJoiningNeedTheMoney()
+		{
+			TownTest.Town();
+			Money = 99;
+			Assert.Contains("お金が足りません", Menu(1, "fire", "wait 3", "fire", "wait 3", "fire", "wait 3"));
+			Assert.Equal(99, Money);
+			Gather();
+			Money = 59;
+			Assert.Contains("お金が足りません", Game.Do("down", "fire", "wait 3", "fire", "wait 3"));
+			Assert.Equal(1, U.joinQuestList_.Size());
+		}
+
+		[Fact]
+		public void InfoScreensShowTheTownAndItsLists()
+		{
+			TownTest.Town();
+			string s = Menu(5, "fire", "wait 3");
+			Assert.Contains("街の情報", s);
+			Assert.Contains("10,000G", s);
+			Assert.Contains("何もありません", Game.Do("fire", "wait 3"));	// 施設がまだ無い
+			TownTest.Town();
+			s = Menu(5, "down", "fire", "wait 3");
+			Assert.Contains("SubForm:" + MyFormBase.TYPE_INFO_MEMBERLIST, s);
+			Assert.Contains("アレン", s);
+			TownTest.Town();
+			Assert.Contains("本日の収入", Menu(5, "down", "down", "fire", "wait 3"));
+			TownTest.Town();
+			Assert.Contains("薬草 ×3", Menu(5, "down", "down", "down", "fire", "wait 3"));
+			TownTest.Town();
+			s = Menu(5, "up", "fire", "wait 3", "right");
+			Assert.Contains("防具", s);
+			Assert.Contains("布の服", s);
+		}
+
+		[Fact]
+		public void AdventurerInfoAndJobChange()
+		{
+			TownTest.Town();
+			string s = Menu(5, "down", "fire", "wait 3", "fire", "wait 3");
+			Assert.Contains("SubForm:" + MyFormBase.TYPE_CHARA_INFO, s);
+			Assert.Contains("冒険太郎 戦士", s);
+			s = Game.Do("soft1", "wait 3");
+			Assert.Contains("魔法使い 10TP", s);
+			Assert.Contains("すでに戦士です", Game.Do("fire", "wait 3"));	// 今の職業は選べない
+			Talk();
+			U.townPoint_ = 9;
+			Assert.Contains("街ポイントが足りません", Game.Do("down", "fire", "wait 3"));
+			Talk();
+			U.townPoint_ = 10;
+			Game.Do("fire", "wait 3", "fire");
+			for (int i = 0; i < 10 && !Game.Top.ToString().StartsWith("SubForm:" + MyFormBase.TYPE_CHARA_INFO + " "); i++) Game.Do("wait 30", "fire");
+			Assert.Contains("冒険太郎 魔法使い", Game.Do());
+			Assert.Equal(1, Game.App.characterData_[0].GetJob().id_);
+			Assert.Equal(0, U.townPoint_);
+		}
+
+		[Fact]
+		public void PresentEquipsTheAdventurerAndPaysThePrice()
+		{
+			TownTest.Town();
+			string s = Menu(1, "down", "fire", "wait 3", "fire", "wait 3");
+			Assert.Contains("木の剣 50G", s);
+			Money = 249;
+			Assert.Contains("お金が足りません", Game.Do("down", "fire", "wait 3"));
+			Talk();
+			Money = 250;
+			Game.Do("fire", "wait 3", "fire", "wait 3");
+			Assert.Contains("冒険太郎に鉄の剣をプレゼントしました", Game.Do("wait 3"));
+			Assert.Equal(0, Money);
+			Assert.Equal(1, Game.App.characterData_[0].equipDataId_[0]);
+		}
+
+		[Fact]
+		public void MagicPotTakesAnItemAndShowsRecipes()
+		{
+			TownTest.Town();
+			string s = Menu(3);
+			Assert.Contains("素材 0/10", s);
+			Game.Do("fire", "wait 3", "fire", "wait 3");
+			Assert.Equal(2, Game.App.itemData_[0].haveNum_);
+			Assert.Equal(1, U.mpotParam_[1]);
+			for (int i = 0; i < 10 && Game.Top.ToString().StartsWith("SubForm:" + MyFormBase.TYPE_DEVELMP_ANIME1 + " "); i++) Game.Do("wait 30", "fire");
+			Assert.StartsWith("SubForm:" + MyFormBase.TYPE_DEVELMP_ITEMSELECT + " ", Game.Top.ToString());
+			TownTest.Town();
+			Assert.Contains("回復薬のレシピ", Menu(3, "right", "fire", "wait 3"));
+		}
+
+		[Fact]
+		public void ShoppingBuysSellsAndBuysTenants()
+		{
+			TownTest.Town();
+			Assert.Contains("アイテムを買う", Menu(4));
+			Game.Do("fire", "wait 3", "fire", "wait 3");
+			Assert.Equal(9950, Money);
+			Assert.Equal(4, Game.App.itemData_[0].haveNum_);
+			Money = 199;
+			Assert.Contains("お金が足りません", Game.Do("down", "fire", "wait 3", "fire", "wait 3"));
+			Talk();
+			Assert.Equal(1, Game.App.itemData_[1].haveNum_);
+			TownTest.Town();
+			Menu(4, "down", "fire", "wait 3", "fire", "wait 3");
+			Assert.Equal(10025, Money);	// 半値で売る
+			Assert.Equal(2, Game.App.itemData_[0].haveNum_);
+			TownTest.Town();
+			string s = Menu(4, "down", "down", "fire", "wait 3");
+			Assert.Contains("SubForm:" + MyFormBase.TYPE_SHOPPING_TENANT, s);
 		}
 	}
 }
