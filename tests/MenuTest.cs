@@ -247,5 +247,37 @@ namespace tests
 			string s = Menu(4, "down", "down", "fire", "wait 3");
 			Assert.Contains("SubForm:" + MyFormBase.TYPE_SHOPPING_TENANT, s);
 		}
+
+		[Fact]
+		public void TownRankUpsWhenItsTermsAreMetAndEventsList()
+		{
+			TownTest.Town();
+			string s = Menu(2, "fire", "wait 3", "fire", "wait 3");
+			Assert.Contains("条件1 未達成", s);
+			Talk();
+			Assert.Equal(0, U.nowRank_);
+			U.townPopuarPoint_ = 60;
+			Game.Do("fire", "wait 3");
+			Assert.Equal(1, U.nowRank_);
+			TownTest.Town();
+			s = Menu(2, "down", "down", "fire", "wait 3");
+			Assert.Contains("SubForm:" + MyFormBase.TYPE_AS_EVENT_SELECT, s);
+			Assert.Contains("お祭り 500TP", s);
+		}
+
+		[Fact]
+		public void TenantListSendsTheCameraAndShowsItsInfo()
+		{
+			TownTest.Town();
+			Build(1, 0);
+			Game.Do("fire");
+			string s = Menu(5, "fire", "wait 3", "fire", "wait 3", "fire", "wait 3");
+			Assert.Contains("GameForm:7", s);
+			Assert.Contains("宿屋 (4,4)", s);
+			s = Game.Do("fire", "wait 3");
+			Assert.Contains("SubForm:" + MyFormBase.TYPE_TENANT_INFO, s);
+			Assert.Contains("宿屋", s);
+			Assert.Contains("GameForm:0", Game.Do("soft2", "wait 3", "soft2"));
+		}
 	}
 }
