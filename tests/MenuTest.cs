@@ -47,7 +47,7 @@ namespace tests
 		[Fact]
 		public void MenuSoftKeyOpensTheMainMenuAndEachItemItsScreen()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			string s = Game.Do("soft2");
 			Assert.Contains("SubForm:3 menu", s);
 			foreach (string item in new[] { "建設", "クエスト", "街づくり", "魔法の壺", "ショップ", "情報", "その他" }) Assert.Contains(item, s);
@@ -55,7 +55,7 @@ namespace tests
 			int[] types = { 21, 4, 7, MyFormBase.TYPE_DEVELMP_TOP, MyFormBase.TYPE_SHOPPING_TOP, 9, 10 };
 			for (int i = 0; i < types.Length; i++)
 			{
-				TownTest.Town();
+				Game.NewTown();
 				Menu(i);
 				Assert.StartsWith("SubForm:" + types[i] + " ", Game.Top.ToString());
 			}
@@ -64,7 +64,7 @@ namespace tests
 		[Fact]
 		public void BuildPlacesTheBuildingAndPaysItsCost()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			string s = Build(1, 0);
 			Assert.Contains("GameForm:1", s);
 			Assert.Contains("宿屋", s);
@@ -79,7 +79,7 @@ namespace tests
 		[Fact]
 		public void RoadIsLaidFreeAndRemovalCosts300()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			Build(0, 0);
 			Game.Do("fire", "down", "fire");
 			Assert.True(Game.App.mapchip_[4][4].road_);
@@ -100,7 +100,7 @@ namespace tests
 		[Fact]
 		public void BuildWithoutMoneyIsRefused()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			Money = 499;
 			string s = Menu(0, "wait 3", "right", "fire");
 			Assert.Contains("お金が足りません", s);
@@ -110,7 +110,7 @@ namespace tests
 		// クエストを選んで払い、集まったパーティ（SubForm 25）まで
 		static string Gather()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			Menu(1, "fire", "wait 3", "fire", "wait 3", "fire", "wait 80");
 			return Talk();
 		}
@@ -142,7 +142,7 @@ namespace tests
 		[Fact]
 		public void QuestAndJoiningNeedTheMoney()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			Money = 99;
 			Assert.Contains("お金が足りません", Menu(1, "fire", "wait 3", "fire", "wait 3", "fire", "wait 3"));
 			Assert.Equal(99, Money);
@@ -155,20 +155,20 @@ namespace tests
 		[Fact]
 		public void InfoScreensShowTheTownAndItsLists()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			string s = Menu(5, "fire", "wait 3");
 			Assert.Contains("街の情報", s);
 			Assert.Contains("10,000G", s);
 			Assert.Contains("何もありません", Game.Do("fire", "wait 3"));	// 施設がまだ無い
-			TownTest.Town();
+			Game.NewTown();
 			s = Menu(5, "down", "fire", "wait 3");
 			Assert.Contains("SubForm:" + MyFormBase.TYPE_INFO_MEMBERLIST, s);
 			Assert.Contains("アレン", s);
-			TownTest.Town();
+			Game.NewTown();
 			Assert.Contains("本日の収入", Menu(5, "down", "down", "fire", "wait 3"));
-			TownTest.Town();
+			Game.NewTown();
 			Assert.Contains("薬草 ×3", Menu(5, "down", "down", "down", "fire", "wait 3"));
-			TownTest.Town();
+			Game.NewTown();
 			s = Menu(5, "up", "fire", "wait 3", "right");
 			Assert.Contains("防具", s);
 			Assert.Contains("布の服", s);
@@ -177,7 +177,7 @@ namespace tests
 		[Fact]
 		public void AdventurerInfoAndJobChange()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			string s = Menu(5, "down", "fire", "wait 3", "fire", "wait 3");
 			Assert.Contains("SubForm:" + MyFormBase.TYPE_CHARA_INFO, s);
 			Assert.Contains("冒険太郎 戦士", s);
@@ -199,7 +199,7 @@ namespace tests
 		[Fact]
 		public void PresentEquipsTheAdventurerAndPaysThePrice()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			string s = Menu(1, "down", "fire", "wait 3", "fire", "wait 3");
 			Assert.Contains("木の剣 50G", s);
 			Money = 249;
@@ -215,7 +215,7 @@ namespace tests
 		[Fact]
 		public void MagicPotTakesAnItemAndShowsRecipes()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			string s = Menu(3);
 			Assert.Contains("素材 0/10", s);
 			Game.Do("fire", "wait 3", "fire", "wait 3");
@@ -223,14 +223,14 @@ namespace tests
 			Assert.Equal(1, U.mpotParam_[1]);
 			for (int i = 0; i < 10 && Game.Top.ToString().StartsWith("SubForm:" + MyFormBase.TYPE_DEVELMP_ANIME1 + " "); i++) Game.Do("wait 30", "fire");
 			Assert.StartsWith("SubForm:" + MyFormBase.TYPE_DEVELMP_ITEMSELECT + " ", Game.Top.ToString());
-			TownTest.Town();
+			Game.NewTown();
 			Assert.Contains("回復薬のレシピ", Menu(3, "right", "fire", "wait 3"));
 		}
 
 		[Fact]
 		public void ShoppingBuysSellsAndBuysTenants()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			Assert.Contains("アイテムを買う", Menu(4));
 			Game.Do("fire", "wait 3", "fire", "wait 3");
 			Assert.Equal(9950, Money);
@@ -239,11 +239,11 @@ namespace tests
 			Assert.Contains("お金が足りません", Game.Do("down", "fire", "wait 3", "fire", "wait 3"));
 			Talk();
 			Assert.Equal(1, Game.App.itemData_[1].haveNum_);
-			TownTest.Town();
+			Game.NewTown();
 			Menu(4, "down", "fire", "wait 3", "fire", "wait 3");
 			Assert.Equal(10025, Money);	// 半値で売る
 			Assert.Equal(2, Game.App.itemData_[0].haveNum_);
-			TownTest.Town();
+			Game.NewTown();
 			string s = Menu(4, "down", "down", "fire", "wait 3");
 			Assert.Contains("SubForm:" + MyFormBase.TYPE_SHOPPING_TENANT, s);
 		}
@@ -251,7 +251,7 @@ namespace tests
 		[Fact]
 		public void TownRankUpsWhenItsTermsAreMetAndEventsList()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			string s = Menu(2, "fire", "wait 3", "fire", "wait 3");
 			Assert.Contains("条件1 未達成", s);
 			Talk();
@@ -259,7 +259,7 @@ namespace tests
 			U.townPopuarPoint_ = 60;
 			Game.Do("fire", "wait 3");
 			Assert.Equal(1, U.nowRank_);
-			TownTest.Town();
+			Game.NewTown();
 			s = Menu(2, "down", "down", "fire", "wait 3");
 			Assert.Contains("SubForm:" + MyFormBase.TYPE_AS_EVENT_SELECT, s);
 			Assert.Contains("お祭り 500TP", s);
@@ -268,7 +268,7 @@ namespace tests
 		[Fact]
 		public void TenantListSendsTheCameraAndShowsItsInfo()
 		{
-			TownTest.Town();
+			Game.NewTown();
 			Build(1, 0);
 			Game.Do("fire");
 			string s = Menu(5, "fire", "wait 3", "fire", "wait 3", "fire", "wait 3");

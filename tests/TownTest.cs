@@ -14,16 +14,6 @@ namespace tests
 			Game.Title();
 		}
 
-		// 新しい街（スロット1）の街の画面（Game.NewTown は空きスロットでも上書きの確認でも街に着かないので）
-		internal static string Town()
-		{
-			Game.Title();
-			Game.Do("fire");
-			if (Game.App.sysSave_.ints[AppData.SYSSAVEI_SAVE1_DATE] != -1) Game.Do("fire", "down", "fire", "left", "fire");
-			else Game.Do("fire");
-			return Game.Do("down", "down", "down", "fire", "wait 20");
-		}
-
 		static int[] Ints { get { return Game.App.save_.ints; } }
 		static long Money { get { return Game.App.save_.lngs[AppData.SAVEL_MONEY]; } set { Game.App.save_.lngs[AppData.SAVEL_MONEY] = value; } }
 
@@ -37,7 +27,7 @@ namespace tests
 		// 出発したクエストが継続の週を迎える
 		static string QuestContinue()
 		{
-			Town();
+			Game.NewTown();
 			UserData.GetInstance().SetSelectQuest((Quest)Game.App.quests_.ElementAt(0));
 			UserData.GetInstance().questActWeekNum_ = UserData.QUESTACTWEEK_CONTINUE - 1;
 			EndOfWeek(0);
@@ -47,7 +37,7 @@ namespace tests
 		[Fact]
 		public void TownShowsNameDateMoneyAndTimePassesAtTheSpeed()
 		{
-			string s = Town();
+			string s = Game.NewTown();
 			Assert.Contains("GameForm:0", s);
 			Assert.Contains("すこやか冒険村", s);
 			Assert.Contains("1年1月1週", s);
@@ -69,7 +59,7 @@ namespace tests
 		[Fact]
 		public void WeeksAndMonthsAndYearsRoll()
 		{
-			Town();
+			Game.NewTown();
 			EndOfWeek(0);
 			Assert.Contains("1年1月2週", Game.Do("wait 1"));
 			Ints[AppData.SAVEI_MONTH] = 11;
@@ -81,7 +71,7 @@ namespace tests
 		[Fact]
 		public void MonthEndWritesTheAutoSaveThatTheTitleLoads()
 		{
-			Town();
+			Game.NewTown();
 			int[] sys = Game.App.sysSave_.ints;
 			sys[AppData.SYSSAVEI_AUTO1_DATE] = -1;
 			Money = 4321;
@@ -99,7 +89,7 @@ namespace tests
 		[Fact]
 		public void MonthEndPaysTheTaxIncome()
 		{
-			Town();
+			Game.NewTown();
 			foreach (data.CharacterData c in Game.App.characterData_) c.taxMoney_ = 0;
 			EndOfWeek(AppData.ONE_DAY_WEEK - 1);
 			Game.Do("wait 3");
@@ -143,7 +133,7 @@ namespace tests
 		[Fact]
 		public void PopupIsShownThenGone()
 		{
-			Town();
+			Game.NewTown();
 			Game.App.AddPopupMessage(26, null);
 			string s = Game.Do("wait 5");
 			Assert.Contains("ｸｴｽﾄを中止しました。", s);
