@@ -334,7 +334,7 @@ namespace form {
       if (canvas_.CheckKeyRepeat(CVK.VK_UP)) select_ = (select_ - 1 + n) % n;
       if (canvas_.CheckKeyRepeat(CVK.VK_DOWN)) select_ = (select_ + 1) % n;
       if (canvas_.CheckKeyPulse(CVK.VK_FIRE)) return new int[] { ids[select_], y_ + MENU_H * select_ };
-      if (apdat_.IsPushSoftLabel(2)) Pop();
+      if (apdat_.IsPushSoftLabel(2)) Pop(-1);  // 戻る: 何も選ばなかった
       return null;
     }
 

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using Xunit;
+using kairo.unity.ui;
+using kairo.unity.util;
+using main;
+using form;
+
+namespace tests
+{
+	// 起動・タイトル・セーブスロット・新しい街
+	public class TitleTest
+	{
+		// コマンドを実行し、画面とコンソール ([Dialog], [Browser]) を返す
+		private static string Run(params string[] commands)
+		{
+			TextWriter old = Console.Out;
+			StringWriter sw = new StringWriter();
+			Console.SetOut(sw);
+			try { return Game.Do(commands) + sw; }
+			finally { Console.SetOut(old); }
+		}
+
+		[Fact]
+		public void FirstStartCreatesTheSavesAndLoadsTextsDataAndResources()
+		{
+			Game.Title();
+			string rs0 = Path.Combine(Game.SaveDir, "rs0");
+			Directory.Delete(rs0, true);
+			AppData ad = Game.App;
+			FormManager.GetInstance().ChangeCurrentForm(ad.frmBoot_);
+			string s = Game.Do("wait 1");
+			Assert.Contains("TitleForm:0", s);
+			for (int i = 0; i <= 3; i++) Assert.True(File.Exists(Path.Combine(rs0, "" + i)), "record " + i);
+			Assert.True(ad.LoadSystem());
+			Assert.Equal(3, ad.sysSave_.ints[AppData.SYSSAVEI_BGM_LEVEL]);
+			Assert.Equal(-1, ad.sysSave_.ints[AppData.SYSSAVEI_SAVE1_DATE]);
+			Assert.True(ad.characterData_.Length > 10 && ad.tenantData_.Length > 1 && ad.manualTexts_.Length > 1);
+			Assert.True(ad.resCom_.img.Length > 0 && ad.resSound_.sound.Length > 0 && ad.frmTitle_.resTitle_.img.Length > 0);
+			Language.Set(Language.ENGLISH);
+			Assert.Equal("Healthy Village", MyFormBase.LT("すこやか冒険村"));
+			Language.Set(Language.JAPANESE);
+		}
+
+		[Fact]
+		public void TitleMenuMovesUpAndDownAndFires()
+		{
+			Game.Title();
+			Assert.Contains("RankForm", Run("down", "fire"));
+			Assert.Contains("TitleForm:0", Run("soft2"));
+			Assert.Contains("TitleForm:1", Run("down", "up", "up", "fire"));
+			Assert.Contains("TitleForm:0", Run("soft2"));
+		}
+
+		[Fact]
+		public void ExitDialogAndSiteSoftKey()
+		{
+			Game.Title();
+			string s = Run("soft2");
+			Assert.Contains("ゲームを終了します", s);
+			Assert.Contains("TitleForm:0", Run("fire"));  // いいえ
+			Canvas.url_ = null;
+			Run("soft1");
+			Assert.Equal(kairo.common.cfg.Config.URL_SITE, Canvas.url_);
+			Run("soft2", "left", "fire");                // はい
+			Assert.Equal(0, FormManager.GetInstance().GetFormsNum());
+			Game.Title();
+		}
+
+		[Fact]
+		public void BannerOpensTheStoreTwiceThenHides()
+		{
+			AppData ad = Game.App;
+			Game.Do();
+			ad.sysSave_.bins[3] = new byte[0];
+			Game.Title();
+			for (int i = 1; i <= 2; i++)
+			{
+				Canvas.url_ = null;
+				Run("tap 60 150");
+				Assert.StartsWith("market://details?id=com.example.app_ja", Canvas.url_);
+				Assert.Equal(i, ad.frmTitle_.bririlinAdClickNum_);
+			}
+			Canvas.url_ = null;
+			Run("tap 60 150");
+			Assert.Null(Canvas.url_);
+			Assert.True(ad.LoadSystem());    // 回数はシステムセーブに残る
+			Game.Title();
+			Assert.Equal(2, ad.frmTitle_.bririlinAdClickNum_);
+			Run("tap 60 150");
+			Assert.Null(Canvas.url_);
+			ad.sysSave_.bins[3] = new byte[0];
+			ad.SaveSystem();
+		}
+
+		[Fact]
+		public void LanguageButtonSwitchesAndRestarts()
+		{
+			Game.Title();
+			string s = Run("tap 200 10", "fire");
+			Assert.True(Language.English());
+			Assert.Contains("日本語", s);
+			Assert.Contains("Save slot 1/2", s);
+			s = Run("tap 200 10", "fire");
+			Assert.True(Language.Japanese());
+			Assert.Contains("セーブスロット 1/2", s);
+			Game.Title();
+		}
+
+		[Fact]
+		public void NewGameTakesTheNamesAndGender()
+		{
+			Game.Title();
+			string s = Run("fire");
+			if (s.Contains("空きスロット")) s = Run("fire");
+			else s = Run("fire", "down", "fire", "fire");
+			Assert.Contains("新しい街", s);
+			s = Run("text ダンジョン村", "fire", "down", "text 勇者", "fire", "down", "right", "down", "fire", "wait 5");
+			Assert.Contains("GameForm", s);
+			Assert.Contains("ダンジョン村", s);
+			AppData ad = Game.App;
+			Assert.Equal("勇者", ad.characterData_[0].GetName());
+			Assert.Equal(1, ad.characterData_[0].gender_);
+			Assert.Equal("ダンジョン村", ad.save_.strs[AppData.SAVES_NAME]);
+		}
+	}
+}
