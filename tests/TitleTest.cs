@@ -113,7 +113,7 @@ namespace tests
 			Game.Title();
 			string s = Run("fire");
 			if (s.Contains("空きスロット")) s = Run("fire");
-			else s = Run("fire", "down", "fire", "fire");
+			else s = Run("fire", "down", "fire", "left", "fire");   // はじめから: 上書きを確認
 			Assert.Contains("新しい街", s);
 			s = Run("text ダンジョン村", "fire", "down", "text 勇者", "fire", "down", "right", "down", "fire", "wait 5");
 			Assert.Contains("GameForm", s);
