@@ -27,6 +27,7 @@ namespace tests
 				Environment.SetEnvironmentVariable("PROGRAM_SAVE_DIR", SaveDir);
 				Environment.SetEnvironmentVariable("PROGRAM_SERVER", "http://127.0.0.1:" + Port);
 				Environment.SetEnvironmentVariable("PROGRAM_SERVER_DIR", Path.Combine(SaveDir, "server"));
+				AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(SaveDir, true); } catch (Exception) { } };
 				Player.Start();
 			}
 			foreach (string c in commands) Player.Command(c);
@@ -40,6 +41,16 @@ namespace tests
 			int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
 			l.Stop();
 			return port;
+		}
+
+		// Runs the commands and returns what the player printed, dialogs and URLs included.
+		public static string Said(params string[] commands)
+		{
+			TextWriter old = Console.Out;
+			var w = new StringWriter();
+			Console.SetOut(w);
+			try { return Do(commands) + w; }
+			finally { Console.SetOut(old); }
 		}
 
 		public static AppData App { get { Do(); return AppData.GetInstance(); } }
