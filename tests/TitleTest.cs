@@ -91,6 +91,7 @@ namespace tests
 			Assert.True(Language.English());
 			Assert.Contains("日本語", s);
 			Assert.Contains("Save slot 1/2", s);
+			Assert.Contains("| Back", s);
 			s = Game.Said("tap 200 10", "fire");
 			Assert.True(Language.Japanese());
 			Assert.Contains("セーブスロット 1/2", s);

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using kairo.unity.form;
 using kairo.unity.surface;
+using kairo.unity.util;
 
 namespace kairo.unity.ui
 {
@@ -148,8 +149,8 @@ namespace kairo.unity.ui
 
 		public void SetSoftLabel(string left, string right, string left2, string right2)
 		{
-			softLabel_[0] = left;
-			softLabel_[1] = right;
+			softLabel_[0] = Language.TranslateSoftLabel(left);
+			softLabel_[1] = Language.TranslateSoftLabel(right);
 			softLabel_[2] = left2;
 			softLabel_[3] = right2;
 		}

@@ -11,7 +11,7 @@ namespace kairo.unity.util
 
 		private static int lang_ = JAPANESE;
 		private static Dictionary<string, string[]> texts_ = new Dictionary<string, string[]>();
-		public static string[][] softLabelTable_;
+		private static string[][] softLabelTable_;
 
 		// メソッド - 言語の設定 (列の番号: 0=日本語, 1=英語)
 		public static void Set(int lang) { lang_ = lang; }
@@ -21,6 +21,17 @@ namespace kairo.unity.util
 		public static string GetLanguageCode() { return lang_ < CODES.Length ? CODES[lang_] : null; }
 
 		public static void SetSoftLabelTable(string[][] table) { softLabelTable_ = table; }
+
+		// メソッド - ソフトキーの表示名を今の言語に (softkey.txt: 列0 = 日本語)
+		public static string TranslateSoftLabel(string label)
+		{
+			if (lang_ == JAPANESE || label == null || softLabelTable_ == null) return label;
+			foreach (string[] row in softLabelTable_)
+			{
+				if (row.Length > lang_ && row[0] == label) return row[lang_];
+			}
+			return label;
+		}
 
 		// メソッド - テキスト表 (列0 = 日本語)
 		public static void SetTextTable(string[][] table)
