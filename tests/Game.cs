@@ -29,6 +29,7 @@ namespace tests
 				Environment.SetEnvironmentVariable("PROGRAM_SERVER_DIR", Path.Combine(SaveDir, "server"));
 				AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(SaveDir, true); } catch (Exception) { } };
 				Player.Start();
+				Player.Command("wait 0");
 			}
 			foreach (string c in commands) Player.Command(c);
 			return Player.Screen();

@@ -35,6 +35,8 @@ namespace UnityEngine
 			Dialog.ask_ = Ask;
 			Start();
 			Console.Write(Screen());
+			Settle();
+			Console.Write(Screen());
 			string line;
 			while (!quit_ && !Ended() && (line = Console.ReadLine()) != null)
 			{
@@ -53,12 +55,12 @@ namespace UnityEngine
 			app_.DoDestroy();
 		}
 
-		// メソッド - アプリを作って起動画面が終わるまで進める
+		// メソッド - アプリを作って最初のフレーム (起動画面) を進める
 		public static void Start()
 		{
 			app_ = new main.Main();
 			app_.DoCreate();
-			Settle();
+			Frame(0);
 		}
 
 		// メソッド - 1フレーム (更新と描画)
