@@ -12,12 +12,10 @@ namespace java.util
 		private List<object> list_ = new List<object>();
 
 		public void AddElement(object o) { list_.Add(o); }
-		public void InsertElementAt(object o, int index) { list_.Insert(index, o); }
 		public void SetElementAt(object o, int index) { list_[index] = o; }
 		public object ElementAt(int index) { return list_[index]; }
 		public int Size() { return list_.Count; }
 		public void RemoveElementAt(int index) { list_.RemoveAt(index); }
-		public bool RemoveElement(object o) { return list_.Remove(o); }
 		public void RemoveAllElements() { list_.Clear(); }
 		public bool Contains(object o) { return list_.Contains(o); }
 		public int IndexOf(object o) { return list_.IndexOf(o); }
