@@ -3,7 +3,7 @@ using System.IO;
 namespace data {
 
 /// <summary>街イベントデータ（asEventData.txt の1行: id \t 名前 \t 効果種類 \t 効果値 \t 費用 \t 回数 \t 開放ランク \t フラグ \t 状態）</summary>
-public class AsEventData {
+public class AsEventData : IDataState {
 	public int id_;
 	public string name_;
 	public int efType_;

@@ -4,7 +4,7 @@ using main;
 namespace data {
 
 /// <summary>冒険者データ（character.txt の1行: id \t 名前 \t 性別 \t 職業 \t 武器 \t 防具 \t ｱｸｾｻﾘ \t 状態 \t クエスト参加費 \t マイホーム費用 \t 税金 \t 討伐金）</summary>
-public class CharacterData {
+public class CharacterData : IDataState {
 	/** 新しい街の主人公の初期名（性別順） */
 	public static readonly string[] INIT_NAME = { "冒険太郎", "冒険花子" };
 	/** 能力変化の表示用 [0:転職 1:装備][0:前 1:後 2:差][HP, 攻撃, 防御, 魔力] */

@@ -3,7 +3,7 @@ using System.IO;
 namespace data {
 
 /// <summary>装備データ（weapon.txt / armour.txt / accessory.txt の1行: id \t 名前 \t 価格 \t 能力 \t 状態）</summary>
-public class EquipData {
+public class EquipData : IDataState {
 	public int id_;
 	public string name_;
 	public int price_;

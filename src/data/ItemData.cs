@@ -3,7 +3,7 @@ using System.IO;
 namespace data {
 
 /// <summary>アイテムデータ（item.txt の1行: id \t 名前 \t 価格 \t 回復量 \t 所持数）</summary>
-public class ItemData {
+public class ItemData : IDataState {
 	public const int HAVE_MAX = 99;
 	public int id_;
 	public string name_;

@@ -3,7 +3,7 @@ using System.IO;
 namespace data {
 
 /// <summary>職業データ（job.txt の1行: id \t 名前 \t 画像番号 \t 転職費用 \t 必要勲章 \t マスターボーナス種類 \t 値 \t 状態 \t HP \t 攻撃 \t 防御 \t 魔力）</summary>
-public class JobData {
+public class JobData : IDataState {
 	public int id_;
 	public string name_;
 	public int imgId_;

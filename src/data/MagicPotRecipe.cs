@@ -3,7 +3,7 @@ using System.IO;
 namespace data {
 
 /// <summary>マジックポットのレシピ（magicPot.txt の1行: id \t 名前 \t 作る物の種類(0:ｱｲﾃﾑ 1:武器 2:防具 3:ｱｸｾｻﾘ 4:建物) \t そのデータ番号 \t 状態）</summary>
-public class MagicPotRecipe {
+public class MagicPotRecipe : IDataState {
 	public int id_;
 	public string name_;
 	public int objType_;

@@ -290,10 +290,7 @@ namespace form
 					apdat_.ExecEvent(11);
 					return true;
 				}
-				if (TenantData.Build(new int[]{cursor_[0], cursor_[1]}, t.id_, TenantData.tenantBuildInversion, false, false) == null)
-				{
-					return true;
-				}
+				TenantData.Build(new int[]{cursor_[0], cursor_[1]}, t.id_, TenantData.tenantBuildInversion, false, false);
 				apdat_.SubMoney(cost, UserData.RECORD_ID_TENANT);
 				if (mode == 0)
 				{

@@ -254,10 +254,7 @@ namespace form {
     }
 
     private static int EquipId(object o) {
-      if (o is WeaponData) return ((WeaponData)o).id_;
-      if (o is ArmourData) return ((ArmourData)o).id_;
-      if (o is AccessoryData) return ((AccessoryData)o).id_;
-      return -1;
+      return o is EquipData ? ((EquipData)o).id_ : -1;
     }
 
     //=========================================================================

@@ -157,9 +157,7 @@ namespace form {
       if (o is MagicPotRecipe) return ((MagicPotRecipe)o).state_ != 0 ? ((MagicPotRecipe)o).name_ : "？？？";
       if (o is JobData) return ((JobData)o).name_ + " " + ((JobData)o).jobChangeCost_ + "TP";
       if (o is AsEventData) return ((AsEventData)o).name_ + " " + ((AsEventData)o).price_ + "TP";
-      if (o is WeaponData) return Equip(((WeaponData)o).name_, ((WeaponData)o).state_, ((WeaponData)o).GetPresentPrice());
-      if (o is ArmourData) return Equip(((ArmourData)o).name_, ((ArmourData)o).state_, ((ArmourData)o).GetPresentPrice());
-      if (o is AccessoryData) return Equip(((AccessoryData)o).name_, ((AccessoryData)o).state_, ((AccessoryData)o).GetPresentPrice());
+      if (o is EquipData) return Equip(((EquipData)o).name_, ((EquipData)o).state_, ((EquipData)o).GetPresentPrice());
       if (o is JInteger) return Name(apdat_.characterData_[((JInteger)o).IntValue()]);
       if (o is int[]) return apdat_.characterData_[((int[])o)[0]].GetName();
       return "" + o;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using java.lang;
+using java.io;
 using java.util;
 using kairo.common.cfg;
 using kairo.unity.io;
@@ -25,8 +26,6 @@ namespace main
         public void InitSystemSaveData()
         {
             sysSave_ = new Property(SYSSAVEI_END, SYSSAVEL_END, SYSSAVES_END, SYSSAVEB_END);
-            for (int i = 0; i < SYSSAVES_END; i++) sysSave_.strs[i] = "";
-            for (int i = 0; i < SYSSAVEB_END; i++) sysSave_.bins[i] = new byte[0];
             sysSave_.ints[SYSSAVEI_VER] = APPLI_VERSION;
             // 同梱のリソースがあるのでダウンロード済み
             sysSave_.ints[SYSSAVEI_FLAG] = BitUtil.On(0, 1);
@@ -46,7 +45,7 @@ namespace main
                 byte[] b = RecordStore.ReadRecord(RS_SYSTEM, RSSYS_SYSSAVE);
                 if (b == null || b.Length == 0) return false;
                 sysSave_ = Property.FromBytes(b);
-                return sysSave_ != null && sysSave_.ints.Length >= SYSSAVEI_END;
+                return sysSave_.ints.Length >= SYSSAVEI_END;
             }
             catch (Exception e)
             {
@@ -82,7 +81,6 @@ namespace main
 
             currentSaveSlot_ = slot;
             save_ = new Property(SAVEI_END, SAVEL_END, SAVES_END, SAVEB_END);
-            for (int i = 0; i < SAVEB_END; i++) save_.bins[i] = new byte[0];
             save_.ints[SAVEI_SAVEVER] = APPLI_VERSION;
             save_.ints[SAVEI_SAVEDATA_VERSION] = APPLI_VERSION;
             save_.ints[SAVEI_GAME_SPEED] = 0;
@@ -104,15 +102,12 @@ namespace main
             saveLine_ = 1;
             save_.bins[SAVEB_DELAY_EVENTS] = Pack(w => { WriteInts(w, eventNum_); });
             saveLine_ = 2;
-            save_.bins[SAVEB_ACCESSORY] = Pack(w => { foreach (AccessoryData d in accessoryData_) d.SaveState(w); });
-            save_.bins[SAVEB_ARMOUR] = Pack(w => { foreach (ArmourData d in armourData_) d.SaveState(w); });
-            save_.bins[SAVEB_ASEVENT] = Pack(w => { foreach (AsEventData d in asEventData_) d.SaveState(w); });
-            save_.bins[SAVEB_CHARADATA] = Pack(w => { foreach (CharacterData d in characterData_) d.SaveState(w); });
-            save_.bins[SAVEB_ITEM] = Pack(w => { foreach (ItemData d in itemData_) d.SaveState(w); });
-            save_.bins[SAVEB_JOB] = Pack(w => { foreach (JobData d in jobData_) d.SaveState(w); });
-            save_.bins[SAVEB_MPOTRECIPE] = Pack(w => { foreach (MagicPotRecipe d in magicPotRecipe_) d.SaveState(w); });
-            save_.bins[SAVEB_TENANTDATA] = Pack(w => { foreach (TenantData d in tenantData_) d.SaveState(w); });
-            save_.bins[SAVEB_WEAPON] = Pack(w => { foreach (WeaponData d in weaponData_) d.SaveState(w); });
+            object[][] tables = Tables();
+            for (int i = 0; i < tables.Length; i++)
+            {
+                object[] t = tables[i];
+                save_.bins[TABLE_BLOCKS[i]] = Pack(w => { foreach (IDataState d in t) d.SaveState(w); });
+            }
             saveLine_ = 3;
             UserData ud = UserData.GetInstance();
             save_.bins[SAVEB_USERDATA] = Pack(w => {
@@ -167,15 +162,12 @@ namespace main
             ResetTables();
             save_ = save;
             currentSaveSlot_ = slot;
-            Unpack(SAVEB_ACCESSORY, r => { foreach (AccessoryData d in accessoryData_) d.LoadState(r); });
-            Unpack(SAVEB_ARMOUR, r => { foreach (ArmourData d in armourData_) d.LoadState(r); });
-            Unpack(SAVEB_ASEVENT, r => { foreach (AsEventData d in asEventData_) d.LoadState(r); });
-            Unpack(SAVEB_ITEM, r => { foreach (ItemData d in itemData_) d.LoadState(r); });
-            Unpack(SAVEB_JOB, r => { foreach (JobData d in jobData_) d.LoadState(r); });
-            Unpack(SAVEB_MPOTRECIPE, r => { foreach (MagicPotRecipe d in magicPotRecipe_) d.LoadState(r); });
-            Unpack(SAVEB_TENANTDATA, r => { foreach (TenantData d in tenantData_) d.LoadState(r); });
-            Unpack(SAVEB_WEAPON, r => { foreach (WeaponData d in weaponData_) d.LoadState(r); });
-            Unpack(SAVEB_CHARADATA, r => { foreach (CharacterData d in characterData_) d.LoadState(r); });
+            object[][] tables = Tables();
+            for (int i = 0; i < tables.Length; i++)
+            {
+                object[] t = tables[i];
+                Unpack(TABLE_BLOCKS[i], r => { foreach (IDataState d in t) d.LoadState(r); });
+            }
             eventNum_ = new int[eventData_.Length];
             Unpack(SAVEB_DELAY_EVENTS, r => { ReadInts(r, eventNum_); });
             StartGame();
@@ -226,39 +218,26 @@ namespace main
                 ud.questPoint_, ud.downNum_, ud.itemDiscoverNum_ };
         }
 
+        /** セーブするデータ表のブロック（Tables() と同じ順） */
+        static readonly int[] TABLE_BLOCKS = { SAVEB_ACCESSORY, SAVEB_ARMOUR, SAVEB_ASEVENT, SAVEB_ITEM, SAVEB_JOB, SAVEB_MPOTRECIPE, SAVEB_TENANTDATA, SAVEB_WEAPON, SAVEB_CHARADATA };
+
+        object[][] Tables()
+        {
+            return new object[][] { accessoryData_, armourData_, asEventData_, itemData_, jobData_, magicPotRecipe_, tenantData_, weaponData_, characterData_ };
+        }
+
         // データ表を初期状態に戻す（初回に初期状態を覚えておく）
         void ResetTables()
         {
             if (initTablesOf_ != characterData_)
             {
                 initTablesOf_ = characterData_;
-                initTables_ = Pack(w => SaveTables(w));
+                initTables_ = Pack(w => { foreach (object[] t in Tables()) foreach (IDataState d in t) d.SaveState(w); });
             }
             using (BinaryReader r = new BinaryReader(new MemoryStream(initTables_)))
             {
-                foreach (AccessoryData d in accessoryData_) d.LoadState(r);
-                foreach (ArmourData d in armourData_) d.LoadState(r);
-                foreach (AsEventData d in asEventData_) d.LoadState(r);
-                foreach (ItemData d in itemData_) d.LoadState(r);
-                foreach (JobData d in jobData_) d.LoadState(r);
-                foreach (MagicPotRecipe d in magicPotRecipe_) d.LoadState(r);
-                foreach (TenantData d in tenantData_) d.LoadState(r);
-                foreach (WeaponData d in weaponData_) d.LoadState(r);
-                foreach (CharacterData d in characterData_) d.LoadState(r);
+                foreach (object[] t in Tables()) foreach (IDataState d in t) d.LoadState(r);
             }
-        }
-
-        void SaveTables(BinaryWriter w)
-        {
-            foreach (AccessoryData d in accessoryData_) d.SaveState(w);
-            foreach (ArmourData d in armourData_) d.SaveState(w);
-            foreach (AsEventData d in asEventData_) d.SaveState(w);
-            foreach (ItemData d in itemData_) d.SaveState(w);
-            foreach (JobData d in jobData_) d.SaveState(w);
-            foreach (MagicPotRecipe d in magicPotRecipe_) d.SaveState(w);
-            foreach (TenantData d in tenantData_) d.SaveState(w);
-            foreach (WeaponData d in weaponData_) d.SaveState(w);
-            foreach (CharacterData d in characterData_) d.SaveState(w);
         }
 
         static byte[] Pack(Action<BinaryWriter> f)
@@ -345,18 +324,15 @@ namespace main
         public byte[][] PhpDlFile(string dir, string fileName)
         {
             byte[] b = Http.Connect(Config.URL_DL + "?file=" + Uri.EscapeDataString(fileName), null, false);
-            Vector v = new Vector();
-            for (int p = 0; p + 4 <= b.Length; )
+            DataInputStream ds = new DataInputStream(new ByteArrayInputStream(b));
+            System.Collections.Generic.List<byte[]> ret = new System.Collections.Generic.List<byte[]>();
+            for (int p = 0; p < b.Length; p += 4 + ret[ret.Count - 1].Length)
             {
-                int len = (b[p] << 24) | (b[p + 1] << 16) | (b[p + 2] << 8) | b[p + 3];
-                byte[] d = new byte[len];
-                Array.Copy(b, p + 4, d, 0, len);
-                v.AddElement(d);
-                p += 4 + len;
+                byte[] d = new byte[ds.ReadInt()];
+                ds.Read(d);
+                ret.Add(d);
             }
-            byte[][] ret = new byte[v.Size()][];
-            for (int i = 0; i < ret.Length; i++) ret[i] = (byte[])v.ElementAt(i);
-            return ret;
+            return ret.ToArray();
         }
 
         public string GetHttpErrorText()

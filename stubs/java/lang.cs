@@ -65,7 +65,6 @@ namespace java.lang
 		public static char CharAt(string s, int index) { return s[index]; }
 		public static string SubstringJ(string s, int beginIndex) { return s.Substring(beginIndex); }
 		public static string SubstringJ(string s, int beginIndex, int endIndex) { return s.Substring(beginIndex, endIndex - beginIndex); }
-		public static int IndexOf(string s, string str) { return s.IndexOf(str, StringComparison.Ordinal); }
 	}
 
 	//=============================================================================
@@ -96,7 +95,6 @@ namespace java.lang
 	//=============================================================================
 	public static class JMath
 	{
-		public static int Abs(int v) { return Math.Abs(v); }
 		public static long Abs(long v) { return Math.Abs(v); }
 		public static double Sqrt(double v) { return Math.Sqrt(v); }
 	}

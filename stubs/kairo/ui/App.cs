@@ -97,10 +97,6 @@ namespace kairo.unity.ui
 		private int ignore_;
 		private int[] count_ = new int[32];
 		private int repeat_ = 10;
-		private int double_ = 4;
-		private int background_;
-		private bool linear_;
-		private IApplication app_;
 		private SurfaceManagerBase surface_ = new SurfaceManagerBase();
 
 		public static Canvas GetInstance()
@@ -138,7 +134,7 @@ namespace kairo.unity.ui
 		}
 
 		public void SetKeyRepeatInterval(int frames) { repeat_ = Math.Max(1, frames); }
-		public void SetKeyDoubleInterval(int frames) { double_ = frames; }
+		public void SetKeyDoubleInterval(int frames) { }
 		public int GetKeypadState() { return held_; }
 
 		// メソッド - 押されているキーを離されるまで無視する
@@ -169,9 +165,10 @@ namespace kairo.unity.ui
 			OpenBrowser(url);
 		}
 
-		public void SetBackground(int color) { background_ = color; }
-		public void SetDisplayCurrent(IApplication app) { app_ = app; }
-		public void SetLinearFilterEnable(bool enable) { linear_ = enable; }
+		// メソッド - 描画の設定 (描かないので何もしない)
+		public void SetBackground(int color) { }
+		public void SetDisplayCurrent(IApplication app) { }
+		public void SetLinearFilterEnable(bool enable) { }
 		public SurfaceManagerBase GetSurfaceManager() { return surface_; }
 	}
 

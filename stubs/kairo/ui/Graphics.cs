@@ -12,12 +12,8 @@ namespace kairo.unity.ui
 	{
 		// このフレームに描いた文字 (絶対座標)
 		public static List<(int x, int y, string s)> texts_ = new List<(int x, int y, string s)>();
-		private static bool autoTextLayout_;
 		private int ox_;
 		private int oy_;
-		private int color_;
-		private int mode_;
-		private int alpha_ = 255;
 		private Font font_ = new Font(12);
 		private Stack<Font> fonts_ = new Stack<Font>();
 		private Stack<int[]> clips_ = new Stack<int[]>();
@@ -27,7 +23,8 @@ namespace kairo.unity.ui
 			return ((r & 255) << 16) | ((g & 255) << 8) | (b & 255);
 		}
 
-		public static void SetAutoTextLayout(bool enable) { autoTextLayout_ = enable; }
+		// メソッド - 文字の自動レイアウト (記録するだけなので何もしない)
+		public static void SetAutoTextLayout(bool enable) { }
 
 		public void SetOrigin(int x, int y) { ox_ = x; oy_ = y; }
 		public int GetOriginX() { return ox_; }
@@ -47,11 +44,12 @@ namespace kairo.unity.ui
 
 		public void PopClip() { if (clips_.Count > 0) clips_.Pop(); }
 
-		public void SetColor(int color) { color_ = color; }
-		public void SetColor(int r, int g, int b) { color_ = GetColorOfRGB(r, g, b); }
-		public void SetColor(int r, int g, int b, int a) { color_ = GetColorOfRGB(r, g, b); alpha_ = a; }
-		public void SetRenderMode() { mode_ = 0; alpha_ = 255; }
-		public void SetRenderMode(int mode, int alpha) { mode_ = mode; alpha_ = alpha; }
+		// 色と描画モードは描かないので持たない
+		public void SetColor(int color) { }
+		public void SetColor(int r, int g, int b) { }
+		public void SetColor(int r, int g, int b, int a) { }
+		public void SetRenderMode() { }
+		public void SetRenderMode(int mode, int alpha) { }
 
 		public void SetFont(Font font) { font_ = font; }
 		public Font GetFont(Font dummy) { return font_; }

@@ -39,7 +39,7 @@ namespace kairo.unity.ui
 				{
 					if (w[0] == "img") im.Add(new Image(int.Parse(w[2]), int.Parse(w[3])));
 					else if (w[0] == "seb") sb.Add(new Seb(int.Parse(w[2])));
-					else if (w[0] == "sound") sd.Add(new SoundBase(sd.Count));
+					else if (w[0] == "sound") sd.Add(new SoundBase());
 				}
 			}
 			img = im.ToArray();
@@ -64,12 +64,9 @@ namespace kairo.unity.ui
 	//=============================================================================
 	public class SoundBase
 	{
-		public int id_;
 		internal int type_;
 		private int loop_;
 		private long start_ = -1;
-
-		public SoundBase(int id) { id_ = id; }
 
 		public void SetLoop(int loop) { loop_ = loop; }
 		public void SetSoundType(int type) { type_ = type; }
@@ -85,16 +82,15 @@ namespace kairo.unity.ui
 	}
 
 	//=============================================================================
-	// クラス - SoundPlayer (チャンネル 0 = BGM, 1 = SE の音量とミュート; 鳴っているものを覚える)
+	// クラス - SoundPlayer (チャンネル 0 = BGM, 1 = SE の音量とミュート)
 	//=============================================================================
 	public class SoundPlayer
 	{
 		private static SoundPlayer instance_;
 		public int[] volume_ = { 255, 255 };
 		public bool[] mute_ = new bool[2];
-		// 今のBGMと最後に鳴らした音
-		public SoundBase bgm_;
-		public SoundBase last_;
+		// 今のBGM
+		private SoundBase bgm_;
 
 		public static SoundPlayer GetInstance()
 		{
@@ -116,7 +112,6 @@ namespace kairo.unity.ui
 				bgm_ = sound;
 			}
 			sound.Start();
-			last_ = sound;
 		}
 	}
 }
