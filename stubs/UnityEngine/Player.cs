@@ -77,7 +77,7 @@ namespace UnityEngine
 			for (int i = 0; i < frames && !Ended(); i++) Frame(0);
 		}
 
-		public static bool Ended()
+		private static bool Ended()
 		{
 			return app_.terminated_ || app_.GetFormManager().GetFormsNum() == 0;
 		}
