@@ -23,6 +23,7 @@ namespace tests
 			Game.Do("soft2");
 			for (int i = 0; i < n; i++) Game.Do("down");
 			Game.Do("fire", "wait 3");
+			Talk();	// 画面を開いたときの説明
 			return Game.Do(keys);
 		}
 
@@ -59,6 +60,17 @@ namespace tests
 				Menu(i);
 				Assert.StartsWith("SubForm:" + types[i] + " ", Game.Top.ToString());
 			}
+		}
+
+		[Fact]
+		public void EventTalkComesOnTopOfTheScreenThatOpenedIt()
+		{
+			Game.NewTown();
+			Game.Do("soft2", "fire");
+			Assert.StartsWith("SubForm:0 ", Game.Top.ToString());	// 建設の説明が建設一覧の上に
+			Assert.Contains("ようこそ", Game.Do());
+			Talk();
+			Assert.StartsWith("SubForm:21 ", Game.Top.ToString());
 		}
 
 		[Fact]
@@ -181,7 +193,8 @@ namespace tests
 			string s = Menu(5, "down", "fire", "wait 3", "fire", "wait 3");
 			Assert.Contains("SubForm:" + MyFormBase.TYPE_CHARA_INFO, s);
 			Assert.Contains("冒険太郎 戦士", s);
-			s = Game.Do("soft1", "wait 3");
+			Game.Do("soft1", "wait 3");
+			s = Talk();	// 転職の説明
 			Assert.Contains("魔法使い 10TP", s);
 			Assert.Contains("すでに戦士です", Game.Do("fire", "wait 3"));	// 今の職業は選べない
 			Talk();

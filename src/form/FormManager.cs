@@ -76,7 +76,11 @@ namespace form{
         /// </summary>
         protected override void Updated(){
             var appData = AppData.GetInstance();
-            
+            // 待っているイベントの会話を、このフレームで積まれた画面の上に出す
+            while(appData.delayEvents_ != null && appData.delayEvents_.Size() > 0){
+                this.Push((FormBase)appData.delayEvents_.ElementAt(0));
+                appData.delayEvents_.RemoveElementAt(0);
+            }
             
             this.loopCounter_ = (this.loopCounter_+1) % int.MaxValue;
             base.Updated();

@@ -142,7 +142,7 @@ namespace main
         public SubForm ExecEvent(int id) { return ExecEvent(id, null, null); }
         public SubForm ExecEvent(int id, string arg) { return ExecEvent(id, arg, null); }
 
-        // メソッド - イベントの会話を出す（そのイベントは既読になる）
+        // メソッド - イベントの会話を出す（そのイベントは既読になる。フレームの更新の後で一番上に積まれる）
         public SubForm ExecEvent(int id, string arg, string arg2)
         {
             EventData ev = (eventData_ != null && id >= 0 && id < eventData_.Length) ? eventData_[id] : null;
@@ -150,7 +150,7 @@ namespace main
             if (ev == null) return SubForm.MakeTalkForm(-1, "", arg);  // 会話の無いイベントは出さない
             if (eventNum_ != null && id < eventNum_.Length) eventNum_[id]++;
             SubForm talk = SubForm.MakeTalkForm(ev.talkIndex_, null, arg);
-            FormManager.GetInstance().Push(talk);
+            delayEvents_.AddElement(talk);  // フレームの更新の後で積む（FormManager.Updated）
             return talk;
         }
 
