@@ -24,7 +24,12 @@ namespace tests
 		{
 			AppData ad = Game.App;
 			Game.NewTown();
+			ad.SubMoney(500, 2);
 			ad.save_.lngs[AppData.SAVEL_MONEY] = 54321;
+			game.UserData ud = game.UserData.GetInstance();
+			ud.SetSelectQuest((game.Quest)ad.quests_.ElementAt(1));	// 実行中のクエストと収支も残る
+			ud.questActWeekNum_ = 3;
+			ud.joinQuestList_.AddElement(new java.lang.JInteger(2));
 			Game.Said("soft2", "up", "fire");
 			string s = Game.Said("fire", "wait 2");
 			Assert.Contains("ゲームセーブ完了", s);
@@ -40,6 +45,11 @@ namespace tests
 			s = Game.Said("fire", "wait 2");
 			Assert.Contains("GameForm", s);
 			Assert.Contains("54,321Ｇ", s);
+			ud = game.UserData.GetInstance();
+			Assert.Same(ad.quests_.ElementAt(1), ud.selectQuest_);
+			Assert.Equal(3, ud.questActWeekNum_);
+			Assert.Equal(2, ((java.lang.JInteger)ud.joinQuestList_.ElementAt(0)).IntValue());
+			Assert.Equal(500, ud.records_[ad.save_.ints[AppData.SAVEI_MONTH] % 12][2][1]);
 		}
 
 		[Fact]

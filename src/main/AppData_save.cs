@@ -114,6 +114,12 @@ namespace main
                 WriteInts(w, UserInts(ud));
                 WriteInts(w, ud.mpotParam_);
                 w.Write(ud.ranking_point);
+                // 実行中のクエスト（quests_ の添字、無ければ -1）・参加メンバー・月ごとの収支
+                w.Write(quests_.IndexOf(ud.selectQuest_));
+                w.Write(ud.questActWeekNum_);
+                w.Write(ud.joinQuestList_.Size());
+                for (int i = 0; i < ud.joinQuestList_.Size(); i++) w.Write(((JInteger)ud.joinQuestList_.ElementAt(i)).IntValue());
+                foreach (int[][] m in ud.records_) foreach (int[] rec in m) WriteInts(w, rec);
             });
             saveLine_ = 4;
             save_.bins[SAVEB_TENANT] = Pack(w => {
@@ -180,6 +186,11 @@ namespace main
                 ud.questPoint_ = v[13]; ud.downNum_ = v[14]; ud.itemDiscoverNum_ = v[15];
                 ReadInts(r, ud.mpotParam_);
                 ud.ranking_point = r.ReadInt64();
+                int q = r.ReadInt32();
+                ud.selectQuest_ = q < 0 ? null : (Quest)quests_.ElementAt(q);
+                ud.questActWeekNum_ = r.ReadInt32();
+                for (int i = r.ReadInt32(); i > 0; i--) ud.joinQuestList_.AddElement(new JInteger(r.ReadInt32()));
+                foreach (int[][] m in ud.records_) foreach (int[] rec in m) ReadInts(r, rec);
             });
             Unpack(SAVEB_TENANT, r => {
                 int n = r.ReadInt32();
