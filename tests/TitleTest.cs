@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 using kairo.unity.ui;
@@ -96,6 +97,34 @@ namespace tests
 			Assert.True(Language.Japanese());
 			Assert.Contains("セーブスロット 1/2", s);
 			Game.Title();
+		}
+
+		[Fact]
+		public void EnglishChosenStaysAfterARestart()
+		{
+			string dir = Path.Combine(Game.SaveDir, "restart");
+			Run(dir, "tap 200 10");		// タイトルの English
+			string s = Run(dir, "fire", "fire", "down", "down", "down", "fire", "wait 20", "soft2");
+			Assert.Contains("[Soft] Site |", s);
+			Assert.Contains("New Town", s);
+			Assert.Contains("Yr1 Mo1 Wk1", s);
+			Assert.Contains("▶Build", s);
+		}
+
+		// プログラムを別のプロセスで起動して、プレイヤーのコマンドを渡す (quit まで)
+		static string Run(string dir, params string[] commands)
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Program.dll"))
+				{ RedirectStandardInput = true, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
+			psi.Environment["PROGRAM_SAVE_DIR"] = dir;
+			using (Process p = Process.Start(psi))
+			{
+				p.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
+				p.StandardInput.Close();
+				string s = p.StandardOutput.ReadToEnd();
+				p.WaitForExit();
+				return s;
+			}
 		}
 
 		[Fact]

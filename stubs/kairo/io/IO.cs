@@ -17,12 +17,17 @@ namespace kairo.unity.io
 
 		private RecordStore(string dir) { dir_ = dir; }
 
+		// メソッド - セーブフォルダ (PROGRAM_SAVE_DIR, 既定は ./save)
+		internal static string SaveDir()
+		{
+			string save = Environment.GetEnvironmentVariable("PROGRAM_SAVE_DIR");
+			return string.IsNullOrEmpty(save) ? Path.Combine(Directory.GetCurrentDirectory(), "save") : save;
+		}
+
 		// メソッド - ストアのフォルダ (ストア1は無ければ作って中身を入れる)
 		private static string Dir(int index)
 		{
-			string save = Environment.GetEnvironmentVariable("PROGRAM_SAVE_DIR");
-			if (string.IsNullOrEmpty(save)) save = Path.Combine(Directory.GetCurrentDirectory(), "save");
-			string dir = Path.Combine(save, "rs" + index);
+			string dir = Path.Combine(SaveDir(), "rs" + index);
 			if (!Directory.Exists(dir))
 			{
 				Directory.CreateDirectory(dir);

@@ -36,7 +36,7 @@ namespace kairo.unity.ui
 		protected virtual void OnDestroy() { }
 
 		// メソッド - プレイヤーからの呼び出し口
-		public void DoCreate() { OnCreate(); }
+		public void DoCreate() { Language.Load(); OnCreate(); }
 		public void DoUpdate() { frames_++; OnUpdate(); }
 		public void DoDraw() { OnDraw(); }
 		public void DoDestroy() { OnDestroy(); }

@@ -1,5 +1,7 @@
-// Stand-in for the maker's framework (kairo.unity.util.Language): the current language (Japanese unless set) and the text tables.
+// Stand-in for the maker's framework (kairo.unity.util.Language): the current language (Japanese unless set; kept in the save folder) and the text tables.
 using System.Collections.Generic;
+using System.IO;
+using kairo.unity.io;
 
 namespace kairo.unity.util
 {
@@ -13,8 +15,21 @@ namespace kairo.unity.util
 		private static Dictionary<string, string[]> texts_ = new Dictionary<string, string[]>();
 		private static string[][] softLabelTable_;
 
-		// メソッド - 言語の設定 (列の番号: 0=日本語, 1=英語)
-		public static void Set(int lang) { lang_ = lang; }
+		// メソッド - 言語の設定 (列の番号: 0=日本語, 1=英語; セーブフォルダの language に残す)
+		public static void Set(int lang)
+		{
+			lang_ = lang;
+			File.WriteAllText(FileName(), "" + lang);
+		}
+
+		// メソッド - 残した言語を読む (起動時; 無ければ日本語)
+		public static void Load()
+		{
+			lang_ = File.Exists(FileName()) ? int.Parse(File.ReadAllText(FileName())) : JAPANESE;
+		}
+
+		private static string FileName() { return Path.Combine(RecordStore.SaveDir(), "language"); }
+
 		public static int Get() { return lang_; }
 		public static bool Japanese() { return lang_ == JAPANESE; }
 		public static bool English() { return lang_ == ENGLISH; }
