@@ -63,6 +63,30 @@ namespace tests
 		}
 
 		[Fact]
+		public void QuestListSoftKeyStartsTheQuestAtOnce()
+		{
+			Game.NewTown();
+			Assert.Contains("[Soft] 出発 |", Menu(1, "fire", "wait 3"));
+			Assert.Contains("GameForm:0", Game.Do("soft1", "wait 3"));
+			Assert.True(U.IsSelectQuest());
+			Assert.Equal(9900, Money);
+		}
+
+		[Fact]
+		public void MyHomeBoughtShowsItsScreenOnce()
+		{
+			Game.NewTown();
+			Build(1, 2);
+			Game.Do("fire");
+			Menu(5, "fire", "wait 3", "fire", "wait 3", "fire", "wait 3", "fire", "wait 3", "fire", "wait 3");	// 施設一覧 → 詳細 → 住む冒険者
+			Assert.StartsWith("SubForm:80 ", Game.Top.ToString());
+			string s = Game.Do("fire", "wait 3");
+			Assert.Contains("マイホームができました", s);
+			for (int i = 0; i < 10 && Game.Top.ToString().StartsWith("SubForm:" + MyFormBase.TYPE_GET_MYHOME + " "); i++) Game.Do("wait 30", "fire");
+			Assert.DoesNotContain("マイホームができました", Game.Do("wait 3"));	// 一度だけ
+		}
+
+		[Fact]
 		public void EventTalkComesOnTopOfTheScreenThatOpenedIt()
 		{
 			Game.NewTown();
@@ -275,7 +299,12 @@ namespace tests
 			Game.NewTown();
 			s = Menu(2, "down", "down", "fire", "wait 3");
 			Assert.Contains("SubForm:" + MyFormBase.TYPE_AS_EVENT_SELECT, s);
-			Assert.Contains("お祭り 500TP", s);
+			Assert.Contains("お祭り 5TP", s);
+			Game.Do("fire", "wait 3", "fire", "wait 3");	// 新しい街でも開ける
+			Assert.Equal(5, U.townPoint_);
+			for (int i = 0; i < 10 && Game.Top.ToString().StartsWith("SubForm:" + MyFormBase.TYPE_AS_EVENT_ANIME + " "); i++) Game.Do("wait 30", "fire");
+			Assert.Equal(UserData.ASEVENT_SEASON_NUM - 1, U.asEventNumSeason_);
+			Assert.Equal(3, Game.App.characterData_[0].tUseValue_[1]);
 		}
 
 		[Fact]

@@ -62,10 +62,15 @@ namespace tests
 			Game.NewTown();
 			EndOfWeek(0);
 			Assert.Contains("1年1月2週", Game.Do("wait 1"));
+			UserData.GetInstance().asEventNumSeason_ = 0;
+			EndOfWeek(AppData.ONE_DAY_WEEK - 1);
+			Game.Do("wait 1");
+			Assert.Equal(0, UserData.GetInstance().asEventNumSeason_);	// 季節の途中
 			Ints[AppData.SAVEI_MONTH] = 11;
 			EndOfWeek(AppData.ONE_DAY_WEEK - 1);
 			string s = Game.Do("wait 1");
 			Assert.Contains("2年1月1週", s);
+			Assert.Equal(UserData.ASEVENT_SEASON_NUM, UserData.GetInstance().asEventNumSeason_);	// 季節が変わると街イベントの回数が戻る
 		}
 
 		[Fact]
@@ -90,7 +95,6 @@ namespace tests
 		public void MonthEndPaysTheTaxIncome()
 		{
 			Game.NewTown();
-			foreach (data.CharacterData c in Game.App.characterData_) c.taxMoney_ = 0;
 			EndOfWeek(AppData.ONE_DAY_WEEK - 1);
 			Game.Do("wait 3");
 			Assert.Equal(10000, Money);	// 税が無い月は何も入らない
@@ -123,6 +127,7 @@ namespace tests
 			Game.Do("right", "fire", "wait 40");
 			Assert.False(UserData.GetInstance().IsSelectQuest());
 			Assert.Equal(10000, Money);
+			Assert.Equal(SubForm.UPARROW_ADDH, UserData.GetInstance().townPopuarPointStock_);	// 月末に街人気 -10
 			// お金が足りなければ払えない
 			QuestContinue();
 			Money = 0;

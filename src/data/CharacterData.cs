@@ -3,7 +3,7 @@ using main;
 
 namespace data {
 
-/// <summary>冒険者データ（character.txt の1行: id \t 名前 \t 性別 \t 職業 \t 武器 \t 防具 \t ｱｸｾｻﾘ \t 状態 \t クエスト参加費 \t マイホーム費用 \t 税金 \t 討伐金）</summary>
+/// <summary>冒険者データ（character.txt の1行: id \t 名前 \t 性別 \t 職業 \t 武器 \t 防具 \t ｱｸｾｻﾘ \t 状態 \t クエスト参加費 \t マイホーム費用）</summary>
 public class CharacterData : IDataState {
 	/** 新しい街の主人公の初期名（性別順） */
 	public static readonly string[] INIT_NAME = { "冒険太郎", "冒険花子" };
@@ -22,6 +22,7 @@ public class CharacterData : IDataState {
 	public bool new_;
 	public int questJoinCost_;
 	public int needMyHomeCost_;
+	/** 今月の税金・討伐金（月末の税収で 0 に戻る） */
 	public int taxMoney_;
 	public int monsterMoney_;
 	public int exp_;
@@ -46,8 +47,6 @@ public class CharacterData : IDataState {
 		state_ = int.Parse(c[7]);
 		questJoinCost_ = int.Parse(c[8]);
 		needMyHomeCost_ = int.Parse(c[9]);
-		taxMoney_ = int.Parse(c[10]);
-		monsterMoney_ = int.Parse(c[11]);
 		JobData[] jobs = AppData.GetInstance().jobData_;
 		jobChangeNum_ = new int[jobs != null ? jobs.Length : 16];
 	}

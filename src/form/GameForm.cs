@@ -130,6 +130,8 @@ namespace form
 				else
 				{
 					udat_.Quit_quest();
+					apdat_.ExecEvent(80);	// 通行止め状態OFF
+					udat_.StockTownPopularPoint(SubForm.UPARROW_ADDH);
 					apdat_.AddPopupMessage(26, null);
 				}
 				continueForm_ = null;
@@ -143,7 +145,7 @@ namespace form
 				}
 				catch (Exception e)
 				{
-					Log.Info(e);
+					if (kairo.common.cfg.Config.PRINT) Log.Info(e);
 				}
 			}
 			apdat_.UpdatePopupMessage();
@@ -165,6 +167,15 @@ namespace form
 			else if (state_ == 0 && apdat_.IsPushSoftLabel(4))
 			{
 				return Push(new SubForm(3));	// メインメニュー
+			}
+			for (int i = 0; i < udat_.tenantList_.Size(); i++)
+			{	// 買ったばかりのマイホーム
+				Tenant tenant = (Tenant)udat_.tenantList_.ElementAt(i);
+				if (tenant.firstMyHome_ == 1)
+				{
+					tenant.firstMyHome_ = 0;
+					return Push(new SubForm(TYPE_GET_MYHOME));
+				}
 			}
 			Update_time();
 			return true;
@@ -209,6 +220,10 @@ namespace form
 			{
 				ints[AppData.SAVEI_MONTH] = 0;
 				ints[AppData.SAVEI_YEAR]++;
+			}
+			if (ints[AppData.SAVEI_MONTH] % 3 == 0)
+			{	// 季節の終わり
+				udat_.asEventNumSeason_ = UserData.ASEVENT_SEASON_NUM;
 			}
 			if (udat_.townPopuarPointStock_ != 0)
 			{

@@ -139,6 +139,7 @@ namespace form {
           buildList_[2].AddElement(new JInteger(-2));
           break;
         case 22:
+          left = 6;
           ary1 = new Vector();
           for (int i = 0; ad.quests_ != null && i < ad.quests_.Size(); i++) ary1.AddElement(ad.quests_.ElementAt(i));
           break;

@@ -220,7 +220,7 @@ namespace main
 
         public void DrawNumImageComma(Graphics g, int seb, long value, int x, int y, int a, int b, int anchor)
         {
-            g.DrawString(value.ToString("#,0"), x, y, anchor);
+            g.DrawString(MyFormBase.Comma(value), x, y, anchor);
         }
 
         // メソッド - left～right を num 等分した index 番目の [左, 右]（間隔 space）

@@ -49,7 +49,7 @@ namespace main
             }
             catch (Exception e)
             {
-                Log.Info(e);
+                if (Config.PRINT) Log.Info(e);
                 return false;
             }
         }
@@ -364,7 +364,7 @@ namespace main
             }
             catch (Exception e)
             {
-                Log.Info(e);
+                if (Config.PRINT) Log.Info(e);
                 dialog = new Dialog(0, "ｴﾗｰ");
                 dialog.SetText(GetHttpErrorText());
             }
@@ -388,7 +388,7 @@ namespace main
             }
             catch (Exception e)
             {
-                Log.Info(e);
+                if (Config.PRINT) Log.Info(e);
                 rs = RecordStore.OpenRecordStore(RS_RESOURCE);
                 while (rs.GetNumRecords() > 0) rs.RemoveLastRecord();
                 foreach (byte[] b in old) rs.AddRecord(b);
