@@ -226,7 +226,21 @@ namespace tests
 		}
 
 		[Fact]
-		public void MagicPotTakesAnItemAndShowsRecipes()
+		public void PresentListsTheTownsEquipmentAndGivesAStockedOneFromStock()
+		{
+			Game.NewTown();
+			Game.App.weaponData_[2].ChangeState(1);	// 壺で作った魔法の杖が1本
+			string s = Menu(1, "down", "fire", "wait 3", "fire", "wait 3");
+			Assert.Contains("魔法の杖 在庫あり", s);
+			Assert.DoesNotContain("鉄の鎧", Game.Do("right"));	// 未入手
+			Game.Do("left", "up", "fire", "wait 3", "fire", "wait 3");
+			Assert.Equal(10000, Money);
+			Assert.Equal(0, Game.App.weaponData_[2].haveNum_);
+			Assert.Equal(2, Game.App.characterData_[0].equipDataId_[0]);
+		}
+
+		[Fact]
+		public void MagicPotTakesAnItem()
 		{
 			Game.NewTown();
 			string s = Menu(3);
@@ -236,8 +250,23 @@ namespace tests
 			Assert.Equal(1, U.mpotParam_[1]);
 			for (int i = 0; i < 10 && Game.Top.ToString().StartsWith("SubForm:" + MyFormBase.TYPE_DEVELMP_ANIME1 + " "); i++) Game.Do("wait 30", "fire");
 			Assert.StartsWith("SubForm:" + MyFormBase.TYPE_DEVELMP_ITEMSELECT + " ", Game.Top.ToString());
+		}
+
+		[Fact]
+		public void MagicPotMakesATownsRecipeOnlyFromItsOwnPoints()
+		{
 			Game.NewTown();
-			Assert.Contains("回復薬のレシピ", Menu(3, "right", "fire", "wait 3"));
+			U.mpotParam_[UserData.MPOTP_M2] = 2;	// 氷
+			string s = Menu(3, "right", "fire", "wait 3", "right");
+			Assert.Contains("回復薬のレシピ 氷2", s);	// 材料のページ
+			Assert.Contains("魔法の杖のレシピ 火5 氷2", s);
+			Assert.DoesNotContain("銀の指輪", s);	// 未入手のレシピは出ない
+			Game.Do("down", "fire", "wait 10", "fire", "wait 3");	// 火が足りない
+			Assert.Equal(0, Game.App.weaponData_[2].state_);
+			U.mpotParam_[UserData.MPOTP_M1] = 6;
+			Game.Do("fire", "wait 10", "fire", "wait 3");
+			Assert.Equal(1, Game.App.weaponData_[2].state_);
+			Assert.Equal(new[] { 1, 0, 0, 0 }, U.mpotParam_[UserData.MPOTP_M1..(UserData.MPOTP_M4 + 1)]);
 		}
 
 		[Fact]

@@ -30,9 +30,9 @@ public class EquipData : IDataState {
 		state_ = state;
 	}
 
-	// メソッド - プレゼントするときの値段
+	// メソッド - プレゼントするときの値段（在庫があれば -1: 在庫から渡す）
 	public int GetPresentPrice() {
-		return price_ / 2;
+		return haveNum_ > 0 ? -1 : price_ / 2;
 	}
 
 	public void SaveState(BinaryWriter w) { w.Write(state_); w.Write(haveNum_); w.Write(new_); }

@@ -174,7 +174,10 @@ namespace form {
           ary1 = new Vector();
           for (int i = 0; udat_.tenantList_ != null && i < udat_.tenantList_.Size(); i++) ary1.AddElement(udat_.tenantList_.ElementAt(i));
           break;
-        case TYPE_DEVELMP_RECIPESELECT: ary1 = All(ad.magicPotRecipe_); break;
+        case TYPE_DEVELMP_RECIPESELECT:
+          ary1 = new Vector();
+          foreach (MagicPotRecipe r in ad.magicPotRecipe_) if (r.state_ == 1) ary1.AddElement(r);  // 入手済みのレシピ
+          break;
         case TYPE_AS_EVENT_SELECT: Update_asEventList(); break;
         case TYPE_CHARA_INFO: left = 11; break;
         case TYPE_CHARA_JOBCHANGE_LIST: case TYPE_CHARA_JOBCHANGE_INFO:
@@ -238,16 +241,16 @@ namespace form {
       return v;
     }
 
-    private static Vector All(object[] list) {
+    private static Vector Equips(EquipData[] list, bool had) {
       Vector v = new Vector();
-      for (int i = 0; list != null && i < list.Length; i++) v.AddElement(list[i]);
+      foreach (EquipData e in list) if (!had || e.state_ == 1) v.AddElement(e);
       return v;
     }
 
-    // [武器, 防具, 防具, アクセサリ, (アイテム)]
+    // [武器, 防具, 防具, アクセサリ, (アイテム)]（プレゼントは入手済みの装備だけ）
     private Vector[] EquipLists(bool items) {
-      Vector arm = All(apdat_.armourData_);
-      Vector[] v = { All(apdat_.weaponData_), arm, arm, All(apdat_.accessoryData_), null };
+      Vector arm = Equips(apdat_.armourData_, items);
+      Vector[] v = { Equips(apdat_.weaponData_, items), arm, arm, Equips(apdat_.accessoryData_, items), null };
       if (items) v[4] = Items(false);
       else System.Array.Resize(ref v, 4);
       return v;

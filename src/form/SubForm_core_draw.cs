@@ -154,7 +154,7 @@ namespace form {
         return q.GetName() + " " + YEN("G", q.cost_);
       }
       if (o is Tenant) return ((Tenant)o).data_.name_;
-      if (o is MagicPotRecipe) return ((MagicPotRecipe)o).state_ != 0 ? ((MagicPotRecipe)o).name_ : "？？？";
+      if (o is MagicPotRecipe) return ((MagicPotRecipe)o).name_ + (page_ == 1 ? Point(((MagicPotRecipe)o).point_) : "");
       if (o is JobData) return ((JobData)o).name_ + " " + ((JobData)o).jobChangeCost_ + "TP";
       if (o is AsEventData) return ((AsEventData)o).name_ + " " + ((AsEventData)o).price_ + "TP";
       if (o is EquipData) return Equip(((EquipData)o).name_, ((EquipData)o).state_, ((EquipData)o).GetPresentPrice());
@@ -166,6 +166,13 @@ namespace form {
     private string Equip(string name, int state, int price) {
       if (type_ == TYPE_CHARA_PRESENT_ITEMSELECT) return name + " " + (price < 0 ? LT("在庫あり") : YEN("G", price));
       return state != 0 ? name : name + LT("(未入手)");
+    }
+
+    // 材料のページ：要る属性ポイント
+    private static string Point(int[] point) {
+      string s = "";
+      for (int i = 0; i < point.Length; i++) if (point[i] > 0) s += " " + UserData.MPOTP_ELEMENTNAME[i] + point[i];
+      return s;
     }
 
     private string Chara() {

@@ -152,19 +152,25 @@ namespace game
 			return index == TI_KL ? mpotParam_[MPOTP_KNOWLEDGE] : mpotParam_[MPOTP_M1 + index];
 		}
 
-		// ポットに素材が入っていれば作れる
+		// レシピの属性ポイントがポットにあれば作れる
 		public bool ChPayMagicPotPoint(MagicPotRecipe recipe)
 		{
-			return mpotParam_[MPOTP_MATERIAL] > 0;
+			for (int i = 0; i < MPOTP_ELEMENTNUM; i++)
+			{
+				if (mpotParam_[MPOTP_M1 + i] < recipe.point_[i])
+				{
+					return false;
+				}
+			}
+			return true;
 		}
 
 		public void SubMagicPotPoint(MagicPotRecipe recipe)
 		{
 			for (int i = 0; i < MPOTP_ELEMENTNUM; i++)
 			{
-				mpotParam_[MPOTP_M1 + i] = 0;
+				mpotParam_[MPOTP_M1 + i] -= recipe.point_[i];
 			}
-			mpotParam_[MPOTP_MATERIAL] = 0;
 		}
 
 		// メソッド - アイテム
