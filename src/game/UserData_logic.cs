@@ -171,6 +171,7 @@ namespace game
 			{
 				mpotParam_[MPOTP_M1 + i] -= recipe.point_[i];
 			}
+			mpotParam_[MPOTP_MATERIAL] = 0;	// 入れた素材は使い切る（残った属性ポイントはそのまま）
 		}
 
 		// メソッド - アイテム
