@@ -169,7 +169,9 @@ namespace tests
 			Assert.Contains("はじまりの洞窟", Game.Do("wait 3"));
 			s = Menu(1);
 			Assert.Contains("クエスト中止", s);
-			Game.Do("down", "fire", "wait 3", "fire", "wait 3");
+			s = Game.Do("down", "fire", "wait 3", "fire", "wait 3");
+			Assert.Contains("クエストを中止しました", s);	// 起きた順に読む
+			Assert.Contains("人気が下がります", Game.Do("fire", "wait 3"));
 			Talk();
 			Assert.False(U.IsSelectQuest());
 			Assert.Equal(0, U.joinQuestList_.Size());

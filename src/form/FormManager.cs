@@ -76,10 +76,11 @@ namespace form{
         /// </summary>
         protected override void Updated(){
             var appData = AppData.GetInstance();
-            // 待っているイベントの会話を、このフレームで積まれた画面の上に出す
+            // 待っているイベントの会話を、このフレームで積まれた画面の上に出す（先に起きたものが一番上）
             while(appData.delayEvents_ != null && appData.delayEvents_.Size() > 0){
-                this.Push((FormBase)appData.delayEvents_.ElementAt(0));
-                appData.delayEvents_.RemoveElementAt(0);
+                int last = appData.delayEvents_.Size()-1;
+                this.Push((FormBase)appData.delayEvents_.ElementAt(last));
+                appData.delayEvents_.RemoveElementAt(last);
             }
             
             this.loopCounter_ = (this.loopCounter_+1) % int.MaxValue;
