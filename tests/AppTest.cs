@@ -79,6 +79,8 @@ namespace tests
 			Assert.Equal("1234", MyFormBase.Unit(1234, false));
 			Assert.Equal("100", MyFormBase.Unit(100, true));
 			Assert.Equal("12,345円", MyFormBase.Yen(12345));
+			Assert.Equal("1,234万円", MyFormBase.Manyen(1234));
+			Assert.Equal("1,234万", MyFormBase.Manyen(1234, true));
 			Assert.Equal("12,345Ｇ", MyFormBase.YEN("Ｇ", 12345));
 			Assert.Equal("12,345円", MyFormBase.YEN("円", 12345));
 			Assert.Equal("12345P", MyFormBase.YEN("P", 12345, false));

@@ -256,9 +256,12 @@ namespace tests
 		{
 			Game.NewTown();
 			Game.App.weaponData_[2].ChangeState(1);	// 壺で作った魔法の杖が1本
+			Game.App.accessoryData_[0].state_ = 0;	// アクセサリは無い
 			string s = Menu(1, "down", "fire", "wait 3", "fire", "wait 3");
 			Assert.Contains("魔法の杖 在庫あり", s);
-			Assert.DoesNotContain("鉄の鎧", Game.Do("right"));	// 未入手
+			Game.Do("right", "right", "right", "soft1", "wait 3");	// 空のページの詳細は何もしない
+			Assert.StartsWith("SubForm:" + MyFormBase.TYPE_CHARA_PRESENT_ITEMSELECT + " ", Game.Top.ToString());
+			Assert.DoesNotContain("鉄の鎧", Game.Do("left", "left"));	// 未入手
 			Game.Do("left", "up", "fire", "wait 3", "fire", "wait 3");
 			Assert.Equal(10000, Money);
 			Assert.Equal(0, Game.App.weaponData_[2].haveNum_);

@@ -2,6 +2,8 @@ using Xunit;
 using main;
 using game;
 using form;
+using kairo.unity.ui;
+using kairo.unity.util;
 
 namespace tests
 {
@@ -144,6 +146,14 @@ namespace tests
 			Assert.Contains("ｸｴｽﾄを中止しました。", s);
 			s = Game.Do("wait 120");
 			Assert.DoesNotContain("ｸｴｽﾄを中止しました。", s);
+			Language.Set(Language.ENGLISH);
+			try
+			{	// 長い英文は小さい文字で描き、描き終えたら大きさを戻す
+				Graphics g = new Graphics();
+				Game.App.Draw_helpMessage(g, new string('a', 31), 0);
+				Assert.Equal(12, g.GetFont(null).GetSize());
+			}
+			finally { Language.Set(Language.JAPANESE); }
 		}
 	}
 }

@@ -105,7 +105,7 @@ public class CharacterData : IDataState {
 
 	public void SaveState(BinaryWriter w) {
 		w.Write(name_); w.Write(gender_); w.Write(jobId_); w.Write(state_); w.Write(flag_); w.Write(new_);
-		w.Write(exp_); w.Write(stockExp_); w.Write(medalNum_); w.Write(comeBackMonth_); w.Write(townOutMonth_);
+		w.Write(exp_); w.Write(stockExp_); w.Write(medalNum_); w.Write(comeBackMonth_); w.Write(townOutMonth_); w.Write(taxMoney_); w.Write(monsterMoney_);
 		foreach (int[] a in new int[][] { equipDataId_, jobChangeNum_, tUseValue_ }) {
 			w.Write(a.Length);
 			foreach (int v in a) w.Write(v);
@@ -114,7 +114,7 @@ public class CharacterData : IDataState {
 
 	public void LoadState(BinaryReader r) {
 		name_ = r.ReadString(); gender_ = r.ReadInt32(); jobId_ = r.ReadInt32(); state_ = r.ReadInt32(); flag_ = r.ReadInt32(); new_ = r.ReadBoolean();
-		exp_ = r.ReadInt32(); stockExp_ = r.ReadInt32(); medalNum_ = r.ReadInt32(); comeBackMonth_ = r.ReadInt32(); townOutMonth_ = r.ReadInt32();
+		exp_ = r.ReadInt32(); stockExp_ = r.ReadInt32(); medalNum_ = r.ReadInt32(); comeBackMonth_ = r.ReadInt32(); townOutMonth_ = r.ReadInt32(); taxMoney_ = r.ReadInt32(); monsterMoney_ = r.ReadInt32();
 		foreach (int[] a in new int[][] { equipDataId_, jobChangeNum_, tUseValue_ }) {
 			int n = r.ReadInt32();
 			for (int i = 0; i < n; i++) {
