@@ -3,6 +3,7 @@ namespace form
 	using System;
 
 	using Graphics = kairo.unity.ui.Graphics;
+	using CVK = kairo.unity.ui.CVK;
 	using Property = kairo.unity.util.Property;
 	using Log = kairo.unity.util.Log;
 	using AppData = main.AppData;
@@ -130,7 +131,7 @@ namespace form
 				else
 				{
 					udat_.Quit_quest();
-					apdat_.ExecEvent(80);	// 通行止め状態OFF
+					apdat_.ExecEvent(AppData.EVENT_QUEST_QUIT);	// 通行止め状態OFF
 					udat_.StockTownPopularPoint(SubForm.UPARROW_ADDH);
 					apdat_.AddPopupMessage(26, null);
 				}
@@ -153,7 +154,7 @@ namespace form
 			{
 				return Update_build();
 			}
-			if (state_ == 7 && apdat_.camera.subTenant_ != null && canvas_.CheckKeyPulse(1 << 20))
+			if (state_ == 7 && apdat_.camera.subTenant_ != null && canvas_.CheckKeyPulse(CVK.VK_FIRE))
 			{	// 施設の詳細
 				SubForm info = new SubForm(TYPE_TENANT_INFO);
 				info.tenant_ = apdat_.camera.subTenant_;
@@ -241,10 +242,10 @@ namespace form
 		bool Update_build()
 		{
 			int size = Map.GetTownSize();
-			if (canvas_.CheckKeyRepeat(1 << 16)) cursor_[0] = (cursor_[0] - 1 + size) % size;
-			if (canvas_.CheckKeyRepeat(1 << 18)) cursor_[0] = (cursor_[0] + 1) % size;
-			if (canvas_.CheckKeyRepeat(1 << 17)) cursor_[1] = (cursor_[1] - 1 + size) % size;
-			if (canvas_.CheckKeyRepeat(1 << 19)) cursor_[1] = (cursor_[1] + 1) % size;
+			if (canvas_.CheckKeyRepeat(CVK.VK_LEFT)) cursor_[0] = (cursor_[0] - 1 + size) % size;
+			if (canvas_.CheckKeyRepeat(CVK.VK_RIGHT)) cursor_[0] = (cursor_[0] + 1) % size;
+			if (canvas_.CheckKeyRepeat(CVK.VK_UP)) cursor_[1] = (cursor_[1] - 1 + size) % size;
+			if (canvas_.CheckKeyRepeat(CVK.VK_DOWN)) cursor_[1] = (cursor_[1] + 1) % size;
 			cursor_[0] = Math.Min(cursor_[0], size - 1);
 			cursor_[1] = Math.Min(cursor_[1], size - 1);
 			int[] spos = Map.MAPCHIP_SPOS[cursor_[1]][cursor_[0]];
@@ -262,7 +263,7 @@ namespace form
 				TenantData.tenantBuildInversion ^= 1;
 				return true;
 			}
-			if (!canvas_.CheckKeyPulse(1 << 20))
+			if (!canvas_.CheckKeyPulse(CVK.VK_FIRE))
 			{
 				return true;
 			}
@@ -276,7 +277,7 @@ namespace form
 				}
 				if (!apdat_.ChPayMoney(300))
 				{
-					apdat_.ExecEvent(11);
+					apdat_.ExecEvent(AppData.EVENT_NONE_MONEY);
 					return true;
 				}
 				apdat_.SubMoney(300, UserData.RECORD_ID_TENANT);
@@ -302,7 +303,7 @@ namespace form
 				int cost = t.GetBuildCost();
 				if (!apdat_.ChPayMoney(cost))
 				{
-					apdat_.ExecEvent(11);
+					apdat_.ExecEvent(AppData.EVENT_NONE_MONEY);
 					return true;
 				}
 				TenantData.Build(new int[]{cursor_[0], cursor_[1]}, t.id_, TenantData.tenantBuildInversion, false, false);
