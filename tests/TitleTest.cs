@@ -70,14 +70,14 @@ namespace tests
 				Canvas.url_ = null;
 				Game.Said("tap 60 150");
 				Assert.StartsWith("market://details?id=com.example.app_ja", Canvas.url_);
-				Assert.Equal(i, ad.frmTitle_.bririlinAdClickNum_);
+				Assert.Equal(i, ad.frmTitle_.kairoAdClickNum_);
 			}
 			Canvas.url_ = null;
 			Game.Said("tap 60 150");
 			Assert.Null(Canvas.url_);
 			Assert.True(ad.LoadSystem());    // 回数はシステムセーブに残る
 			Game.Title();
-			Assert.Equal(2, ad.frmTitle_.bririlinAdClickNum_);
+			Assert.Equal(2, ad.frmTitle_.kairoAdClickNum_);
 			Game.Said("tap 60 150");
 			Assert.Null(Canvas.url_);
 			ad.sysSave_.bins[3] = new byte[0];
