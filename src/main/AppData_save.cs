@@ -180,7 +180,7 @@ namespace main
             UserData ud = UserData.GetInstance();
             Unpack(SAVEB_USERDATA, r => {
                 int[] v = ReadInts(r, UserInts(ud));
-                ud.townPoint_ = v[0]; ud.townPopuarPoint_ = v[1]; ud.townPopuarPointStock_ = v[2]; ud.townPopuarMaxRecord_ = v[3];
+                ud.townPoint_ = v[0]; ud.townPopularPoint_ = v[1]; ud.townPopularPointStock_ = v[2]; ud.townPopularMaxRecord_ = v[3];
                 ud.monsterRank_ = v[4]; ud.medalNum_ = v[5]; ud.nowRank_ = v[6]; ud.eventActFlg_ = v[7]; ud.questNum_ = v[8];
                 ud.questRank_ = v[9]; ud.asEventNum_ = v[10]; ud.asEventNumSeason_ = v[11]; ud.monthCnt_ = v[12];
                 ud.questPoint_ = v[13]; ud.downNum_ = v[14]; ud.itemDiscoverNum_ = v[15];
@@ -223,7 +223,7 @@ namespace main
 
         static int[] UserInts(UserData ud)
         {
-            return new int[] { ud.townPoint_, ud.townPopuarPoint_, ud.townPopuarPointStock_, ud.townPopuarMaxRecord_,
+            return new int[] { ud.townPoint_, ud.townPopularPoint_, ud.townPopularPointStock_, ud.townPopularMaxRecord_,
                 ud.monsterRank_, ud.medalNum_, ud.nowRank_, ud.eventActFlg_, ud.questNum_,
                 ud.questRank_, ud.asEventNum_, ud.asEventNumSeason_, ud.monthCnt_,
                 ud.questPoint_, ud.downNum_, ud.itemDiscoverNum_ };
