@@ -327,7 +327,7 @@ namespace tests
 			Assert.Contains("条件1 未達成", s);
 			Talk();
 			Assert.Equal(0, U.nowRank_);
-			U.townPopuarPoint_ = 60;
+			U.townPopularPoint_ = 60;
 			Game.Do("fire", "wait 3");
 			Assert.Equal(1, U.nowRank_);
 			Game.NewTown();

@@ -32,7 +32,7 @@ public class RankUpTerm {
 	long GetValue(int term, AppData ad, UserData ud) {
 		int n = 0;
 		switch (term) {
-		case 0: return ud.townPopuarPoint_;
+		case 0: return ud.townPopularPoint_;
 		case 1: return ud.questNum_;
 		case 2: foreach (TenantData d in ad.tenantData_) if (d.state_ != 0) n++; return n;
 		case 3: foreach (CharacterData d in ad.characterData_) if (d.state_ == 1) n++; return n;

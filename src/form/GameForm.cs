@@ -226,10 +226,10 @@ namespace form
 			{	// 季節の終わり
 				udat_.asEventNumSeason_ = UserData.ASEVENT_SEASON_NUM;
 			}
-			if (udat_.townPopuarPointStock_ != 0)
+			if (udat_.townPopularPointStock_ != 0)
 			{
-				udat_.AddTownPopularPoint(udat_.townPopuarPointStock_, true, UserData.TPPID_EVENT_STOCK);
-				udat_.townPopuarPointStock_ = 0;
+				udat_.AddTownPopularPoint(udat_.townPopularPointStock_, true, UserData.TPPID_EVENT_STOCK);
+				udat_.townPopularPointStock_ = 0;
 			}
 			if (udat_.GetMyHomeTax() > 0)
 			{

@@ -252,7 +252,7 @@ namespace form {
           lines_.Add(ad.save_.strs[0]);
           lines_.Add(LT("街ランク") + " " + ud.nowRank_);
           lines_.Add(LT("所持金") + " " + Money());
-          lines_.Add(LT("街ポイント") + " " + ud.townPoint_ + "TP  " + LT("人気") + " " + ud.townPopuarPoint_);
+          lines_.Add(LT("街ポイント") + " " + ud.townPoint_ + "TP  " + LT("人気") + " " + ud.townPopularPoint_);
           lines_.Add(LT("施設") + " " + (ud.tenantList_ != null ? ud.tenantList_.Size() : 0) + "  " + LT("冒険者") + " " + Charas().Size());
           Text("決定: 施設一覧");
           break;

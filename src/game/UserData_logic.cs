@@ -57,8 +57,8 @@ namespace game
 		// メソッド - 街の人気
 		public void AddTownPopularPoint(int value, bool flag, int tppId)
 		{
-			townPopuarPoint_ = Math.Max(0, Math.Min(townPopuarPoint_ + value, TOWNPOPULARPOINT_MAX));
-			townPopuarMaxRecord_ = Math.Max(townPopuarMaxRecord_, townPopuarPoint_);
+			townPopularPoint_ = Math.Max(0, Math.Min(townPopularPoint_ + value, TOWNPOPULARPOINT_MAX));
+			townPopularMaxRecord_ = Math.Max(townPopularMaxRecord_, townPopularPoint_);
 			if (flag && value > 0)
 			{
 				apdat_.AddPopupMessage(PUPID_TOWNPOPULAR, "" + value);
@@ -68,7 +68,7 @@ namespace game
 		// 月末にまとめて反映する人気
 		public void StockTownPopularPoint(int value)
 		{
-			townPopuarPointStock_ += value;
+			townPopularPointStock_ += value;
 		}
 
 		// メソッド - イベントフラグ
