@@ -132,7 +132,7 @@ namespace form
 				{
 					udat_.Quit_quest();
 					apdat_.ExecEvent(AppData.EVENT_QUEST_QUIT);	// 通行止め状態OFF
-					udat_.StockTownPopularPoint(SubForm.UPARROW_ADDH);
+					udat_.StockTownPopularPoint(-10);
 					apdat_.AddPopupMessage(26, null);
 				}
 				continueForm_ = null;
