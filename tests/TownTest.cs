@@ -129,7 +129,7 @@ namespace tests
 			Game.Do("right", "fire", "wait 40");
 			Assert.False(UserData.GetInstance().IsSelectQuest());
 			Assert.Equal(10000, Money);
-			Assert.Equal(SubForm.UPARROW_ADDH, UserData.GetInstance().townPopularPointStock_);	// 月末に街人気 -10
+			Assert.Equal(-10, UserData.GetInstance().townPopularPointStock_);	// 月末に街人気 -10
 			// お金が足りなければ払えない
 			QuestContinue();
 			Money = 0;

@@ -8,7 +8,7 @@ namespace data {
 /// <summary>建物データ（tenantData.txt の1行: id \t 名前 \t 種類 \t 区分 \t フラグ \t 建設費 \t 購入ポイント \t 販売ランク \t 状態）
 /// 種類 6 は道、区分: 1,4,5 はショップ（武器/防具/ｱｸｾｻﾘ）、6 はマイホーム。</summary>
 public class TenantData : IDataState {
-	public const int TYPE_MYHOME = 6;
+	public const int DISTINCTION_MYHOME = 6;
 
 	/** 建設モード（GameFormが参照する） 0:建物 1:道の建設 3:道 6:撤去 */
 	public static int tbMode;
@@ -45,7 +45,7 @@ public class TenantData : IDataState {
 		sellTownRank_ = int.Parse(c[7]);
 		state_ = int.Parse(c[8]);
 		if (id_ == 0) tenantData_myhomes.RemoveAllElements();
-		if (distinctionIndex_ == TYPE_MYHOME) tenantData_myhomes.AddElement(this);
+		if (distinctionIndex_ == DISTINCTION_MYHOME) tenantData_myhomes.AddElement(this);
 	}
 
 	public int GetBuildCost() {

@@ -97,7 +97,6 @@ namespace form
 		// クエスト一覧から直接出発
 		public void StartDungeonStart(int questIndex)
 		{
-			UserData udat = UserData.GetInstance();
 			if (questIndex < 0 || questIndex >= apdat_.quests_.Size())
 			{
 				return;
@@ -108,13 +107,13 @@ namespace form
 			{
 				return;
 			}
-			apdat_.SubMoney(qd.cost_, 4);
-			udat.SetSelectQuest(quest);
+			apdat_.SubMoney(qd.cost_, UserData.RECORD_ID_ELSE);
+			UserData.GetInstance().SetSelectQuest(quest);
 			if (quest.GetDungeon() != null)
 			{
 				quest.GetDungeon().ChangeState(1);
 			}
-			apdat_.AddPopupMessage(15, qd.GetName());
+			apdat_.AddPopupMessage(UserData.PUPID_QUEST_START, qd.GetName());
 			ChangeState(0);
 		}
 
@@ -125,15 +124,15 @@ namespace form
 			{	// クエスト継続の結果
 				if (continueForm_.result_ == 0)
 				{
-					apdat_.SubMoney(continueForm_.value1_, 4);
-					apdat_.AddPopupMessage(25, null);
+					apdat_.SubMoney(continueForm_.value1_, UserData.RECORD_ID_ELSE);
+					apdat_.AddPopupMessage(UserData.PUPID_QUEST_CONTINUE, null);
 				}
 				else
 				{
 					udat_.Quit_quest();
 					apdat_.ExecEvent(AppData.EVENT_QUEST_QUIT);	// 通行止め状態OFF
 					udat_.StockTownPopularPoint(-10);
-					apdat_.AddPopupMessage(26, null);
+					apdat_.AddPopupMessage(UserData.PUPID_QUEST_CONTINUE_NOT, null);
 				}
 				continueForm_ = null;
 			}
@@ -200,7 +199,7 @@ namespace form
 				udat_.questActWeekNum_++;
 				if (udat_.questActWeekNum_ == UserData.QUESTACTWEEK_CONTINUE - AppData.ONE_DAY_WEEK)
 				{
-					apdat_.AddPopupMessage(27, null);	// 残り1ヵ月
+					apdat_.AddPopupMessage(UserData.PUPID_QUEST_REST_1MONTH, null);	// 残り1ヵ月
 				}
 				else if (udat_.questActWeekNum_ >= UserData.QUESTACTWEEK_CONTINUE)
 				{

@@ -4,38 +4,35 @@ namespace form
 	using AppData = main.AppData;
 
 	// MyFormBase の残り半分：サブフォームの種類、演出の時間表、共通の描画
-	// 種類の番号はキー(1<<n)、イベント番号(AppData.EVENT_*)、フラグ(UserData.EVENTFLG_*)、座標としても使われるので、その全部に合う値にしてある
 	public partial class MyFormBase
 	{
 		public const string BUTTONSTR_HAI_IIE = "はい\tいいえ";
 
-		// 種類（使い道の決まった値）
-		public const int TYPE_AS_EVENT_AFTER = 18;				// 設定画面「BGM」欄の幅
-		public const int TYPE_INFO_INCOME = 36;					// 設定画面の項目名の幅
-		public const int TYPE_INFO_ITEM = 37;					// EVENT_RANKUP_ACHIEVE_ONESELF
-		public const int TYPE_INFO_EQUIP = 38;					// EVENT_RANKUP_YET / 画像番号
-		public const int TYPE_INFO_TENANT = 39;					// EVENT_RANKUP_YET_REST1 / 設定窓の下余白
-		public const int TYPE_DEVELMP_TOP = 41;					// EVENT_RANKUP_NEXT
-		public const int TYPE_DEVELMP_ITEMSELECT = 42;			// EVENT_RANKUP_AFTER_ACHIEVE_AWARD1 から4つ
-		public const int TYPE_DEVELMP_GETRECIPE = 46;			// EVENT_RANKUP_AFTER_ACHIEVE_AWARD_LAST / 左矢印 x (240-194)
-		public const int TYPE_DEVELMP_CREATE = 47;				// EVENT_RANKUP_AFTER_ACHIEVE_LAST
-		public const int TYPE_AS_RANKUP_TOWN = 48;				// 設定画面「画面回転」欄の幅
-		public const int TYPE_AS_RANKUP_TOWN_ANIME = 50;		// EVENT_ASEVENT_SEASONEND / 枠の高さ
-		public const int TYPE_AS_EVENT_ANIME = 53;				// EVENT_RANKUP1 から
-		public const int TYPE_CHARA_PRESENT_ITEMSELECT_INFO = 60;	// 設定画面の値の列 x
-		public const int TYPE_CHARA_JOBCHANGE_INFO = 62;		// EVENT_QUEST_SELECTING
-		public const int TYPE_CHARA_JOBCHANGE_ANIME = 63;		// EVENT_QUEST_JOIN_NOT
-		public const int TYPE_CHARA_PRESENT_ITEMSELECT = 64;	// EVENT_QUEST_JOIN_ADD / EVENTFLG_INITBUILD_ROAD / キー6
-		public const int TYPE_QUEST_CONTINUE = 65;				// EVENT_QUEST_CONTINUE
-		public const int TYPE_CHARA_EQUIP_EFFECT = 70;			// メニューの子メニュー x ずれ
-		public const int TYPE_QUEST_FINISH_DUNGEON = 32;		// EVENTFLG_TENANTMOVE
-		public const int TYPE_DEVELMP_ANIME1 = 34;				// ダンジョン情報の列 x
-		public const int TYPE_EQUIP_INFO_FROM_TENANT = 78;		// ダンジョン情報の費用 x ずれ
+		// 種類
+		public const int TYPE_AS_EVENT_AFTER = 18;
+		public const int TYPE_INFO_INCOME = 36;
+		public const int TYPE_INFO_ITEM = 37;
+		public const int TYPE_INFO_EQUIP = 38;
+		public const int TYPE_INFO_TENANT = 39;
+		public const int TYPE_DEVELMP_TOP = 41;
+		public const int TYPE_DEVELMP_ITEMSELECT = 42;
+		public const int TYPE_DEVELMP_GETRECIPE = 46;
+		public const int TYPE_DEVELMP_CREATE = 47;
+		public const int TYPE_AS_RANKUP_TOWN = 48;
+		public const int TYPE_AS_RANKUP_TOWN_ANIME = 50;
+		public const int TYPE_AS_EVENT_ANIME = 53;
+		public const int TYPE_CHARA_PRESENT_ITEMSELECT_INFO = 60;
+		public const int TYPE_CHARA_JOBCHANGE_INFO = 62;
+		public const int TYPE_CHARA_JOBCHANGE_ANIME = 63;
+		public const int TYPE_CHARA_PRESENT_ITEMSELECT = 64;
+		public const int TYPE_QUEST_CONTINUE = 65;
+		public const int TYPE_CHARA_EQUIP_EFFECT = 70;
+		public const int TYPE_QUEST_FINISH_DUNGEON = 32;
+		public const int TYPE_DEVELMP_ANIME1 = 34;
+		public const int TYPE_EQUIP_INFO_FROM_TENANT = 78;
 		public const int TYPE_NEWGAME = 91;						// TitleForm の new SubForm(91)
-		public const int TYPE_TP_LOCKOFF = 125;					// EVENT_TP_LOCKOFF
-		public const int TYPE_BOSS_APPEAR = 138;				// EVENT_BOSS_APPEAR
-
-		// 種類（番号だけのもの）
+		public const int TYPE_TP_LOCKOFF = 125;
+		public const int TYPE_BOSS_APPEAR = 138;
 		public const int TYPE_AS_EVENT_INFO = 101;
 		public const int TYPE_AS_EVENT_SELECT = 102;
 		public const int TYPE_AS_RANKUP_TOWN_AUTO = 103;

@@ -14,15 +14,12 @@ namespace form {
     // 定数
     //=========================================================================
     public const int DEF_WSIZE_H7 = 216;          // 設定窓の高さ
-    public const int DEF_WSIZE_H8 = 128;          // EVENTFLG_INITBUILD_TENANT / キー7 / 灰色
     public const int DUNGEONGATHER_ANIME_END = 60;
-    public const int DUNGEONGATHER_ANIME_TIME_MAX = 255;  // 赤
     public const int MAINMENUBAR_ADD = 20;
     public const int SC_WINDOW_BLACK = 0x1E1E1E;
     public const int SC_WINDOW_BLUE = 0x0064FF;
     public const int TBMODE_HELPMSG_ALLWAYS = 2;
     public const int TR_DIS = 160;
-    public const int UPARROW_ADDH = -10;          // クエスト中止の街人気 -10
     public static readonly int[] CHARAPUTUP_ANIME_TIME_OPEN = { 10, 46, 60, 70 };
     public static readonly int[] MPOT_ANIME_TIME1 = { 0, 10, 20, 80 };
     public static readonly int[] QUESTCONTINUE_ANIME_TIME = { 0, 10, 30 };
@@ -366,7 +363,7 @@ namespace form {
       if (canvas_.CheckKeyPulse(CVK.VK_FIRE) || apdat_.IsPushSoftLabel(2)) Pop();
     }
 
-    public void UpdateSoftKeyBuildWIndow(int tenantIndex) {
+    public void UpdateSoftKeyBuildWindow(int tenantIndex) {
       value1_ = select_;
       SetSoftLabel(AppData.softLabels_[tenantIndex >= 0 ? 7 : 0], AppData.softLabels_[2], null, null);
     }

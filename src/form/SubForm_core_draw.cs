@@ -103,7 +103,7 @@ namespace form {
         if (CONFIG_VALUE_REVERSE[i]) v = (v + 1) % 2;
         if (i == CONFIG_ORIENTATION) v = v == -1 ? 0 : 1;
         if (v < 0 || v >= names[i].Length) continue;
-        int[] a = apdat_.GetEvenlyDivisionArea(left + TYPE_CHARA_PRESENT_ITEMSELECT_INFO, 120 + 105 - 4 - 15, 2, v, 2);
+        int[] a = apdat_.GetEvenlyDivisionArea(left + 60, 120 + 105 - 4 - 15, 2, v, 2);
         int cx = a[0] + (a[1] - a[0]) / 2 - g.GetFont(null).StringWidth(LT(names[i][v])) / 2;
         g.DrawString("●", cx - 12, y);
       }
@@ -114,7 +114,7 @@ namespace form {
     }
 
     private string Money() {
-      return YEN("G", apdat_.save_ != null ? apdat_.save_.lngs[0] : 0);
+      return YEN("G", apdat_.save_ != null ? apdat_.save_.lngs[AppData.SAVEL_MONEY] : 0);
     }
 
     private void Text(string s) {
@@ -249,7 +249,7 @@ namespace form {
           break;
         case TYPE_INFO_TOWN:
           title_ = "街の情報";
-          lines_.Add(ad.save_.strs[0]);
+          lines_.Add(ad.save_.strs[AppData.SAVES_NAME]);
           lines_.Add(LT("街ランク") + " " + ud.nowRank_);
           lines_.Add(LT("所持金") + " " + Money());
           lines_.Add(LT("街ポイント") + " " + ud.townPoint_ + "TP  " + LT("人気") + " " + ud.townPopularPoint_);
@@ -278,8 +278,8 @@ namespace form {
         case TYPE_INFO_TENANT: title_ = "施設一覧"; Rows(ary1); break;
         case TYPE_DEVELMP_TOP:
           title_ = "魔法の壺";
-          lines_.Add(LT("素材") + " " + ud.mpotParam_[1] + "/" + UserData.MPOTP_CAPACITY[ud.mpotParam_[11]] + "  Lv" + ud.mpotParam_[11]);
-          for (int i = 0; i < 4; i++) lines_.Add(UserData.MPOTP_ELEMENTNAME[i] + " " + ud.mpotParam_[3 + i]);
+          lines_.Add(LT("素材") + " " + ud.mpotParam_[UserData.MPOTP_MATERIAL] + "/" + UserData.MPOTP_CAPACITY[ud.mpotParam_[UserData.MPOTP_POTLV]] + "  Lv" + ud.mpotParam_[UserData.MPOTP_POTLV]);
+          for (int i = 0; i < UserData.MPOTP_ELEMENTNUM; i++) lines_.Add(UserData.MPOTP_ELEMENTNAME[i] + " " + ud.mpotParam_[UserData.MPOTP_M1 + i]);
           buttons_ = new[] { "素材を入れる", "レシピ" };
           break;
         case TYPE_DEVELMP_ITEMSELECT: title_ = "素材を入れる"; Rows(ary1); break;

@@ -40,16 +40,16 @@ namespace game
 			return outMin + (outMax - outMin) * (v - inMin) / (inMax - inMin);
 		}
 
-		// frames フレームで a 移動して止まる初速（加速度は SetAStop）
-		public static long SetVStop(int a, int frames)
+		// frames フレームで distance 移動して止まる初速（加速度は SetAStop）
+		public static long SetVStop(int distance, int frames)
 		{
-			return frames <= 1 ? a : 2L * a / (frames - 1);
+			return frames <= 1 ? distance : 2L * distance / (frames - 1);
 		}
 
-		// frames フレームで a 移動して止まる加速度
-		public static long SetAStop(int a, int frames)
+		// frames フレームで distance 移動して止まる加速度
+		public static long SetAStop(int distance, int frames)
 		{
-			return frames <= 1 ? -a : -2L * a / ((long)frames * (frames - 1));
+			return frames <= 1 ? -distance : -2L * distance / ((long)frames * (frames - 1));
 		}
 	}
 }

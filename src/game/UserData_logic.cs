@@ -55,11 +55,11 @@ namespace game
 		}
 
 		// メソッド - 街の人気
-		public void AddTownPopularPoint(int value, bool flag, int tppId)
+		public void AddTownPopularPoint(int value, bool popup, int tppId)
 		{
 			townPopularPoint_ = Math.Max(0, Math.Min(townPopularPoint_ + value, TOWNPOPULARPOINT_MAX));
 			townPopularMaxRecord_ = Math.Max(townPopularMaxRecord_, townPopularPoint_);
-			if (flag && value > 0)
+			if (popup && value > 0)
 			{
 				apdat_.AddPopupMessage(PUPID_TOWNPOPULAR, "" + value);
 			}
@@ -284,10 +284,10 @@ namespace game
 			return tax;
 		}
 
-		public void Update_residentFlg(bool flag)
+		public void Update_residentFlg(bool popup)
 		{
 			residentWeekCnt_ = 0;
-			if (flag)
+			if (popup)
 			{
 				apdat_.AddPopupMessage(PUPID_BUILD_RESIDENT, null);
 			}

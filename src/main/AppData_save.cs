@@ -316,7 +316,7 @@ namespace main
         public long GetHighScore() { return sysSave_.lngs[SYSSAVEL_HIGHSCORE]; }
         public long GetNetHighScore() { return sysSave_.lngs[SYSSAVEL_NET_HIGHSCORE]; }
         public long GetMoneyHighScore() { return sysSave_.lngs[SYSSAVEL_MONEY_HIGHSCORE]; }
-        public long GettMoneyNetHighScore() { return sysSave_.lngs[SYSSAVEL_MONEY_NET_HIGHSCORE]; }
+        public long GetMoneyNetHighScore() { return sysSave_.lngs[SYSSAVEL_MONEY_NET_HIGHSCORE]; }
 
         //=========================================================================
         // 通信
@@ -351,8 +351,8 @@ namespace main
             return "通信に失敗しました。\n電波の良い所でもう一度お試しください。";
         }
 
-        // メソッド - 今のスロットのセーブデータを文章（エラーログ）付きで送る（flag: 結果をダイアログで出す）
-        public void SendSaveData(string text, bool flag)
+        // メソッド - 今のスロットのセーブデータを文章（エラーログ）付きで送る（showDialog: 結果をダイアログで出す）
+        public void SendSaveData(string text, bool showDialog)
         {
             Dialog dialog;
             try
@@ -368,7 +368,7 @@ namespace main
                 dialog = new Dialog(0, "ｴﾗｰ");
                 dialog.SetText(GetHttpErrorText());
             }
-            if (flag) dialog.Show();
+            if (showDialog) dialog.Show();
         }
 
         // メソッド - リソースの再ダウンロード（次の起動処理で読み込まれる。失敗したら元のリソースに戻す）

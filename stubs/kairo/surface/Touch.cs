@@ -57,10 +57,10 @@ namespace kairo.unity.surface
 			return o;
 		}
 
-		public static TouchOption Drag(int x, int y, int w, int h, int a, int b)
+		public static TouchOption Drag(int x, int y, int w, int h, int steps, int b)
 		{
 			TouchOption o = new TouchOption();
-			o.drag_ = new int[] { x, y, w, h, a, b };
+			o.drag_ = new int[] { x, y, w, h, steps, b };
 			return o;
 		}
 
